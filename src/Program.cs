@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace LasMk2Explorer {
+    static class Program {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main() {
+            // Must run before the first form is created for the visual styles to apply.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+    }
+}
