@@ -18,39 +18,39 @@ namespace LasMk2Explorer
                 return;
             if (Device.Items[iDeviceID] == null)
                 return;
-            Device.DeviceRecord processItem = Device.Items[iDeviceID];
+            DeviceRecord processItem = Device.Items[iDeviceID];
             switch (Device.Items[iDeviceID].eDeviceState)
             {
-                case Device.eDeviceStates.REOPEN:
+                case eDeviceStates.REOPEN:
                     doReOpenDevice(ref processItem);
                     break;
-                case Device.eDeviceStates.START:
+                case eDeviceStates.START:
                     doStartCommunication(ref processItem);
                     break;
-                case Device.eDeviceStates.READ_CONFIG:
+                case eDeviceStates.READ_CONFIG:
                     doReadConfiguration(ref processItem);
                     break;
-                case Device.eDeviceStates.READY:
+                case eDeviceStates.READY:
                     doReadStatusInfo(ref processItem);
                     break;
-                case Device.eDeviceStates.UPDATE_CONFIG:
+                case eDeviceStates.UPDATE_CONFIG:
                     doUpdateConfiguration(ref processItem);
                     break;
-                case Device.eDeviceStates.RESTART_DEVICE:
+                case eDeviceStates.RESTART_DEVICE:
                     doRestartDevice(ref processItem);
                     break;
-                case Device.eDeviceStates.SET_DATE_TIME:
+                case eDeviceStates.SET_DATE_TIME:
                     doSetDateAndTime(ref processItem);
                     break;
-                case Device.eDeviceStates.ERROR:
+                case eDeviceStates.ERROR:
                     doErrorState(ref processItem);
                     break;
-                case Device.eDeviceStates.CLOSE:
+                case eDeviceStates.CLOSE:
                     doCloseDevice(ref processItem);
                     break;
                 // Nothing is done for this state, but the debug and error handling below still
                 // runs.
-                case Device.eDeviceStates.NOT_ASSIGNED:
+                case eDeviceStates.NOT_ASSIGNED:
                     break;
             }
             if (radioButton1.Checked)
@@ -937,17 +937,17 @@ namespace LasMk2Explorer
 
         private void OptionCalibrationLogV1_CheckedChanged(object sender, EventArgs e)
         {
-            Device.eDefaultLogType = Device.eLogTypes.CalibrationLogFileOutput;
+            Device.eDefaultLogType = eLogTypes.CalibrationLogFileOutput;
         }
 
         private void OptionStandardLogV1_CheckedChanged(object sender, EventArgs e)
         {
-            Device.eDefaultLogType = Device.eLogTypes.StandardLogFileOutput;
+            Device.eDefaultLogType = eLogTypes.StandardLogFileOutput;
         }
 
         private void OptionSimpleLogV1_CheckedChanged(object sender, EventArgs e)
         {
-            Device.eDefaultLogType = Device.eLogTypes.SimpleLogFileOutput;
+            Device.eDefaultLogType = eLogTypes.SimpleLogFileOutput;
         }
 
         private void CmdSelectLogDirectory_Click(object sender, EventArgs e)

@@ -277,27 +277,6 @@ namespace LasMk2Explorer
 
 
         /// <summary>
-        /// ALL_ values plot every device, the rest plot one device. Zero means no plot.
-        /// </summary>
-        private enum ePlotID 
-        {
-            NOTHING_SELECTED = 0,
-            ALL_CN2          = 1,
-            ALL_CN2_DB       = 2,
-            ALL_HFREE        = 3,
-            ALL_SIGNAL_LEVEL = 4,
-            ALL_CN2_REF_VS_CN2_DEVICE = 5,
-
-            CN2_DB           = 6,
-            HFREE            = 7,
-            TEMP_WINDSPEED   = 8,
-            SIGNAL_LEVEL_UDVAR=9,
-            CN2_HFREE        = 10,
-            CN2_REF_VS_CN2_DEVICE = 11
-        }
-
-
-        /// <summary>
         /// Titles 0, 1 and 2 are the chart title and the primary and secondary axis titles. A
         /// negative iDevice adds no device text. Visibility follows the show-titles menu, and
         /// single-axis plots always hide title 2.

@@ -12,7 +12,7 @@ namespace LasMk2Explorer {
             strDecimalSeperator = decimalseperator;
         }
 
-        public static uint ParseUnsigned(string strNumString, uint uDefaultValue) {
+        public static uint ParseUnsigned(string strNumString, uint uDefaultValue = 0) {
             uint uReply = uDefaultValue;
 
             try {
@@ -39,7 +39,7 @@ namespace LasMk2Explorer {
             return iReply;
         }
 
-        public static float ParseFloat(string strNumString, float fDefaultValue) {
+        public static float ParseFloat(string strNumString, float fDefaultValue = 0) {
             float fReply = fDefaultValue;
 
             try {
