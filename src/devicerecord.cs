@@ -406,7 +406,7 @@ namespace LasMk2Explorer
                     // Only names starting with "COM" are opened; "OFFLINE" is the name PortName
                     // reports when no port is open and is treated as a deliberate closed
                     // selection.
-                    if (strPortName.StartsWith("COM"))
+                    if (strPortName.StartsWith("COM") || strPortName.StartsWith("/dev/"))
                     {
                         MyPort.PortName = strPortName;
                         MyPort.BaudRate = ibaud;
@@ -419,8 +419,11 @@ namespace LasMk2Explorer
                         // is the character PollDevice strips in front of a reply.
                         MyPort.DtrEnable = true;
                         MyPort.RtsEnable = true;
-                        MyPort.ParityReplace = (byte)'?';
-                        MyPort.DiscardNull = true;
+                        if (Type.GetType("Mono.Runtime") == null)   // both setters throw under Mono
+                        {
+                            MyPort.ParityReplace = (byte)'?';
+                            MyPort.DiscardNull = true;
+                        }
 
                         MyPort.Open();
                         ChangeState(eDeviceStates.START);
