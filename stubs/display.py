@@ -13,9 +13,12 @@ termios.tcsetattr(fd, termios.TCSANOW, a)
 buf = b""
 while True:
     try:
-        buf += os.read(fd, 256)
-    except OSError:                 # the pty pair is gone
+        data = os.read(fd, 256)
+    except OSError:
+        data = b""
+    if not data:                    # the pty pair is gone
         break
+    buf += data
     for text in re.findall(rb"\x02\d\dW(.*?)\x03", buf):
         print(text.decode("ascii", "replace"), flush=True)
     buf = buf[buf.rfind(b"\x03") + 1:]

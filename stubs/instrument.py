@@ -124,6 +124,8 @@ class Instrument:
             return
         except OSError:                                                      # the pty pair is gone
             sys.exit(0)
+        if not data:
+            sys.exit(0)
         if time.time() < self.reboot:                                        # restarting: deaf
             return
         self.buf += data
