@@ -14,10 +14,10 @@ fi
 mkdir -p logs
 pids=()
 cleanup() {
-    kill "${pids[@]}" 2>/dev/null
     for i in $(seq 20 27); do
         [ -L /dev/ttyUSB$i ] && [ "$(readlink /dev/ttyUSB$i)" = "$(readlink COM$i)" ] && rm -f /dev/ttyUSB$i
     done
+    kill "${pids[@]}" 2>/dev/null
     rm -f COM2[0-7] logs/pty2[0-7]
 }
 trap cleanup EXIT
@@ -29,4 +29,5 @@ for t in $(seq 50); do [ "$(ls COM2[0-7] logs/pty2[0-7] 2>/dev/null | wc -l)" = 
 for i in $(seq 20 27); do ln -sfn "$(readlink COM$i)" /dev/ttyUSB$i; done
 /usr/bin/python3 stubs/instrument.py logs/pty2[0-6] & pids+=($!)
 /usr/bin/python3 stubs/display.py logs/pty27 > >(tee logs/display.log) & pids+=($!)
-LD_PRELOAD=$PWD/stubs/ptyshim.so MONO_IOMAP=all mono $exe
+LD_PRELOAD=$PWD/stubs/ptyshim.so MONO_IOMAP=all mono $exe & pids+=($!)
+wait $!
