@@ -1,3 +1,4 @@
+using System.Linq;
 using LasMk2Explorer;
 using Xunit;
 
@@ -6,13 +7,19 @@ namespace LasMk2Explorer.Tests
     public class ParseTests
     {
         [Fact]
-        public void ParseReplySplitsFieldsAndDropsTrailingFieldWithoutSemicolon()
+        public void ParseReplySplitsTrimmedFieldsAndDropsTrailingFieldWithoutSemicolon()
         {
-            string[] f = Parse.ParseReply(".VERSION=a;b;c");
-            Assert.Equal(".VERSION", f[0]);
-            Assert.Equal("a", f[1]);
-            Assert.Equal("b", f[2]);
-            Assert.Equal("", f[3]);
+            string[] f = Parse.ParseReply(" .VERSION= a ;b;c\r\n");
+            Assert.Equal(32, f.Length);
+            Assert.Equal(new[] { ".VERSION", "a", "b", "" }, f.Take(4));
+        }
+
+        [Fact]
+        public void ParseReplyKeepsAtMost32Fields()
+        {
+            string[] f = Parse.ParseReply(".X=" + string.Concat(Enumerable.Range(1, 40).Select(i => i + ";")));
+            Assert.Equal(32, f.Length);
+            Assert.Equal("31", f[31]);
         }
     }
 }
