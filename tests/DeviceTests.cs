@@ -13,13 +13,13 @@ namespace LasMk2Explorer.Tests
     /// The device jobs through the program's own classes over the instrument stand-in: Form1 is
     /// built and loaded as Program does, and its timer ticks are driven by hand.
     /// </summary>
-    public class DeviceTests : IClassFixture<InstrumentFixture>, IDisposable
+    public class DeviceJobTests : IClassFixture<InstrumentFixture>, IDisposable
     {
         const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly InstrumentFixture fx;
         Form1 form;
 
-        public DeviceTests(InstrumentFixture fixture) { fx = fixture; }
+        public DeviceJobTests(InstrumentFixture fixture) { fx = fixture; }
 
         static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Priv).Invoke(o, args); }
         static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Priv).GetValue(o); }
