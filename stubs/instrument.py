@@ -42,7 +42,7 @@ class Instrument:
     def measure(self):
         t = time.time() - T0 + 97 * self.n
         w = lambda period, amp: amp * math.sin(2 * math.pi * t / period)
-        ud = 606 * (1 + w(300, 0.05)) + random.gauss(0, 2)
+        ud = 606 * (1 + w(300, 0.02)) + random.gauss(0, 2)
         cn2 = 1e-14 * (1.2 + w(600, 0.6)) * 10 ** random.gauss(0, 0.03)
         temp, pres, wind = 15 + w(3600, 5), 1013 + w(1800, 2), max(0.0, 3 + w(120, 1.5) + random.gauss(0, 0.2))
         current = re.search(r"(\d+) MA", self.text)
