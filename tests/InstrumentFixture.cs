@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using Xunit;
-
-// Device.Items and Display.Items are static: test classes that use them must not run at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace LasMk2Explorer.Tests
 {
