@@ -113,6 +113,29 @@ namespace LasMk2Explorer.Tests
         }
 
         [Fact]
+        public void TestProcedureAdvancesFromStartAndStopReturnsToStart()
+        {
+            AddDeviceReady();
+            Field<RadioButton>(form, "OptionFactoryMode").Checked = true;
+            Assert.Equal(Diagnostics.eTestID.TestStart, Diagnostics.SelectedTest.SelectedTestID);
+
+            Call(form, "SelectNextTest_Click", null, EventArgs.Empty);
+            Assert.Equal(Diagnostics.eTestID.StartupWarning, Diagnostics.SelectedTest.SelectedTestID);
+            Call(form, "SelectNextTest_Click", null, EventArgs.Empty);
+            Assert.True(Diagnostics.boEnabled);
+            Assert.False(Field<Button>(form, "CmdNextDevice").Enabled);
+
+            Call(form, "CmdStopTest_Click", null, EventArgs.Empty);
+            Assert.Equal(Diagnostics.eTestID.ClearDiagnosticsMode, Diagnostics.SelectedTest.SelectedTestID);
+            Assert.False(Diagnostics.boEnabled);
+            Assert.True(Field<Button>(form, "CmdNextDevice").Enabled);
+            Assert.Equal("Close", Field<Button>(form, "SelectNextTest").Text);
+
+            Call(form, "SelectNextTest_Click", null, EventArgs.Empty);
+            Assert.Equal(Diagnostics.eTestID.TestStart, Diagnostics.SelectedTest.SelectedTestID);
+        }
+
+        [Fact]
         public void OpenOfAPortThatDoesNotExistFailsWithItsMessage()
         {
             var d = new DeviceRecord();
