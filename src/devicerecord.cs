@@ -403,9 +403,9 @@ namespace LasMk2Explorer
             {
                 if (MyPort != null)
                 {
-                    // Only names starting with "COM" or "/dev/" (as Mono lists ports) are opened; "OFFLINE" is the name PortName
-                    // reports when no port is open and is treated as a deliberate closed
-                    // selection.
+                    // Only names starting with "COM" or "/dev/" (as Mono lists ports) are opened;
+                    // "OFFLINE" is the name PortName reports when no port is open and is treated
+                    // as a deliberate closed selection.
                     if (strPortName.StartsWith("COM") || strPortName.StartsWith("/dev/"))
                     {
                         MyPort.PortName = strPortName;
