@@ -243,10 +243,10 @@ namespace LasMk2Explorer
                         strRecord += "\r\n";
                         break;
 
-                    // We need an overview off only the enabled devices
+                    // Only the enabled devices give values; a disabled one keeps its place
                     case eLogTypes.CalibrationTextOutput:
-                        // Only enabled devices contribute, so columns shift when a device is
-                        // disabled, unlike the calibration log file.
+                        // As in the calibration log file, a disabled device fills its four columns,
+                        // so the columns stay aligned with the header of all created devices.
                         strRecord = ".STATUS=101;" + Logger.MakeTimeStamp(time, false) + ";";
                         for (int i = 0; i < max_items; i++)
                         {
@@ -254,6 +254,8 @@ namespace LasMk2Explorer
                             {
                                 if ((uEnabledDevices & (1 << i)) != 0)
                                     strRecord += Device.Items[i].GetLogRecord(logtype);
+                                else
+                                    strRecord += "N/A;Disabled;;;";
                             }
                         }
                         strRecord += "\r\n";

@@ -33,6 +33,9 @@ namespace LasMk2Explorer.Tests
             Assert.Equal(".STATUS=100;2024-03-05;14:07:09;L100;offline;;;N/A;Disabled;;;N/A;offline;;;\r\n",
                 Device.GetLogRecord(eLogTypes.CalibrationLogFileOutput, time, 0b1011));
             Assert.Equal("", Device.GetLogRecord(eLogTypes.CalibrationLogFileOutput, time, 1u << ConstDef.MAX_DEVICES));
+            // The text output keeps the same four columns per created device as its header.
+            Assert.Equal(".STATUS=101;2024-03-05;14:07:09;L100;offline;;;N/A;Disabled;;;N/A;offline;;;\r\n",
+                Device.GetLogRecord(eLogTypes.CalibrationTextOutput, time, 0b1011));
         }
     }
 }
