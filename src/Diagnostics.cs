@@ -774,7 +774,7 @@ namespace LasMk2Explorer
             new TestRecord(eTestID.AirPressureOffsetBusy,      strAirPressureOffsetBusy,            "Next", "", "", true, false),
 
             new TestRecord(eTestID.WindSpeedOffset,             strWindSpeedOffset,                 "Next", "", "", false, true),
-            new TestRecord(eTestID.WindSpeedOffsetBusy,         strWindSpeedOffsetBusy,             "Next", "", "", true, true),
+            new TestRecord(eTestID.WindSpeedOffsetBusy,         strWindSpeedOffsetBusy,             "Next", "", "", true, false),
 
             new TestRecord(eTestID.DeviceTemperature,           strDeviceTemperature,               "Next", "", "", false, true),
             new TestRecord(eTestID.DeviceTemperatureBusy,       strDeviceTemperatureBusy,           "Next", "", "", true, false),

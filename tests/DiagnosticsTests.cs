@@ -41,5 +41,16 @@ namespace LasMk2Explorer.Tests
             Assert.True(r.boTestCompleted);
             Assert.False(r.boTestPassed || r.boCanCalibrate);
         }
+
+        [Fact]
+        public void WindSpeedOffsetStepWaitsForAReadingInItsBand()
+        {
+            Diagnostics.TestRecord step = Diagnostics.ShowSelectedTest(Diagnostics.eTestID.WindSpeedOffsetBusy);
+            Assert.False(step.boTestCompleted || step.boTestPassed);
+            Assert.Equal("Not completed", step.strTestResult);
+            Diagnostics.SetTestLimits(Diagnostics.eTestID.WindSpeedOffsetBusy, 2, 6, 2, 6);
+            Assert.True(step.CheckTestResult("3.8"));
+            Assert.True(step.boTestCompleted && step.boTestPassed);
+        }
     }
 }
