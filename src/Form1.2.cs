@@ -352,9 +352,9 @@ namespace LasMk2Explorer
 
         private void UpdateAnalogSensors()
         {
-            // Requires more than two records because Items[0] and Items[1] are read. Six sensor
+            // Requires at least two records because Items[0] and Items[1] are read. Six sensor
             // slots are filled, three per instrument: air temperature, pressure and wind speed.
-            if (Sensor.boEnable && Device.RecordCount > 2)
+            if (Sensor.boEnable && Device.RecordCount >= 2)
             {
                 if (Device.Items[0].IsOpen == true)
                 {

@@ -142,5 +142,21 @@ namespace LasMk2Explorer.Tests
                 Assert.Single(chart.Series[0].Points);
             }
         }
+
+        [Fact]
+        public void AnalogSensorsFollowTheFirstTwoDevicesWhenOnlyTwoExist()
+        {
+            using (var w = new Window())
+            {
+                Assert.True(Device.CreateItems(2));
+                Sensor.boEnable = true;
+                Sensor.Items[0].strSensorValue = Sensor.Items[5].strSensorValue = "15.0";
+                w.Call("UpdateAnalogSensors");
+                Sensor.boEnable = false;
+                // Both devices are closed, so their readings are cleared.
+                Assert.Equal("", Sensor.Items[0].strSensorValue);
+                Assert.Equal("", Sensor.Items[5].strSensorValue);
+            }
+        }
     }
 }
