@@ -116,7 +116,10 @@ public class Form6 : Form
         boPollDevice = false;
         TxQueue.Clear();
         System.Windows.Forms.Application.DoEvents();
-        Device.Items[iDeviceID].iSuspendTimeout = 0;
+        if (iDeviceID >= 0 && iDeviceID < Device.RecordCount)
+        {
+            Device.Items[iDeviceID].iSuspendTimeout = 0;
+        }
     }
 
     public DialogResult ShowDialog(int deviceid, bool boDebug)

@@ -158,5 +158,19 @@ namespace LasMk2Explorer.Tests
                 Assert.Equal("", Sensor.Items[5].strSensorValue);
             }
         }
+
+        [Fact]
+        public void CommandLineForADeviceOutsideTheListAbortsAndCloses()
+        {
+            using (var f = new Form6())
+            {
+                Assert.Equal(DialogResult.Abort, f.ShowDialog(Device.RecordCount, false));
+                Assert.Equal("The selected device is not valid.", f.strErrorMessage);
+                // Mono prints an exception thrown in a dialog's close handler and goes on, so the
+                // handler is run once more here, where an exception fails the test.
+                typeof(Form6).GetMethod("Form6_FormClosed", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { f, new FormClosedEventArgs(CloseReason.None) });
+            }
+        }
     }
 }
