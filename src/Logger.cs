@@ -82,8 +82,9 @@ namespace LasMk2Explorer {
                     boEnabled = true;
                 }
             } catch (Exception) {
-                // Any write failure disables logging, and the caller sees false.
-                boOpen = boEnabled = false;
+                // Any write failure closes the file and disables logging, and the caller sees
+                // false.
+                Close();
             }
 
             return boOpen;
@@ -98,18 +99,23 @@ namespace LasMk2Explorer {
                 boEnabled = false;
                 Close();
 
-                if ((boOpen = Open()) == true) {
-                    if (strHeaderLines != null) {
-                        for (int z = 0; z < strHeaderLines.Length; z++) {
-                            LogFile.Write(strHeaderLines[z]);
-                            loDiskSpace += strHeaderLines[z].Length;
+                try {
+                    if ((boOpen = Open()) == true) {
+                        if (strHeaderLines != null) {
+                            for (int z = 0; z < strHeaderLines.Length; z++) {
+                                LogFile.Write(strHeaderLines[z]);
+                                loDiskSpace += strHeaderLines[z].Length;
+                            }
                         }
+                        LogFile.Flush();
                     }
-                    LogFile.Flush();
+                } catch (Exception) {
+                    // A failed header write closes the new file, as a failed open leaves none.
+                    Close();
                 }
 
-                // Set to true even when the new file failed to open; Append and Update still check
-                // boOpen, so nothing is written then.
+                // Set to true even when the new file failed to open or its header failed; Append
+                // and Update still check boOpen, so nothing is written then.
                 boEnabled = true;
                 return boOpen;
             }
@@ -122,9 +128,13 @@ namespace LasMk2Explorer {
 
             try {
                 if (LogFile != null && boOpen == true) {
-                    LogFile.Flush();
-                    LogFile.Close();
-                    LogFile.Dispose();
+                    try {
+                        LogFile.Flush();
+                    } finally {
+                        // Closes the file even when the flush fails, e.g. on a full disk.
+                        LogFile.Close();
+                        LogFile.Dispose();
+                    }
                 }
             } catch (Exception) {
             }

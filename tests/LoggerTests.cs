@@ -35,5 +35,42 @@ namespace LasMk2Explorer.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void ReOpenOnAFullDiskReturnsFalseAndLogsAgainOnceThereIsRoom()
+        {
+            // A disk of one 4 KiB page: the header fills most of it, so its repeat does not fit.
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string[] header = { new string('h', 3000) + "\r\n" };
+            Assert.Equal(0, Run("mount", "-t tmpfs -o size=4k tmpfs " + dir));
+            try
+            {
+                var log = new Logger();
+                Assert.True(log.Open(dir, null, header));
+                Assert.False(log.ReOpen());
+                Assert.True(log.isEnabled);
+
+                foreach (string file in Directory.GetFiles(dir))
+                    File.Delete(file);
+                Assert.True(log.ReOpen());
+                log.Close();
+                Assert.Equal(header[0], File.ReadAllText(Assert.Single(Directory.GetFiles(dir))));
+            }
+            finally
+            {
+                Run("umount", dir);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static int Run(string file, string args)
+        {
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(file, args) { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                return p.ExitCode;
+            }
+        }
     }
 }
