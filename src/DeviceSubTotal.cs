@@ -52,9 +52,8 @@ namespace LasMk2Explorer
             double dfCn2Max = Parse.ParseDouble(status.strCn2Max, double.NaN);
             double dfCn2Min = Parse.ParseDouble(status.strCn2Min, double.NaN);
 
-            // A sample is counted only if Udemod, UdVar, Cn2 and HFree all parse; Ct2 is not
-            // checked, so a NaN Ct2 turns its total into NaN.
-            if (!double.IsNaN(dfUdemod) && !double.IsNaN(dfUdVar) && !double.IsNaN(dfCn2) && !double.IsNaN(dfHFree))
+            // A sample is counted only if Udemod, UdVar, Cn2, Ct2 and HFree all parse.
+            if (!double.IsNaN(dfUdemod) && !double.IsNaN(dfUdVar) && !double.IsNaN(dfCn2) && !double.IsNaN(dfCt2) && !double.IsNaN(dfHFree))
             {
                 dfUdemodTotal += dfUdemod;
                 dfUdVarTotal += dfUdVar;
