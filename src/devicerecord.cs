@@ -346,6 +346,7 @@ namespace LasMk2Explorer
             ErrorStatus.Clear();
             NewDateTime.Clear();
             strDebugData = "";
+            strReceiveBuffer = "";
         }
 
 
