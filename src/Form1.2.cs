@@ -745,8 +745,8 @@ namespace LasMk2Explorer
             id = DeviceRec.iDeviceID;
             sFlag = (id == iDisplayedDevice ? "*" : "");
 
-            // The command is resent whenever boPollDevice is false. This branch never sets it
-            // true, so every call resends the SET until a reply confirms both values.
+            // The command is sent whenever boPollDevice is false; it is then set true, so the SET
+            // is resent only on an unconfirming reply or every 10 silent polls.
             if (DeviceRec.boPollDevice == false)
             {                
                 DateTime DT;
@@ -781,6 +781,7 @@ namespace LasMk2Explorer
                 // The next status reply overwrites it.
                 DeviceRec.Status.uStatusBits |= 0x0020; //generate error flag, resets after response with new date
                 DeviceRec.SendRequest(sMsg);
+                DeviceRec.boPollDevice = true;
             }
             if (DeviceRec.PollDevice()) // data received
             {
