@@ -381,7 +381,6 @@ namespace LasMk2Explorer {
         }
         private void CmdStartPlot_CheckedChanged(object sender, EventArgs e) {
             if (this.CmdStartPlot.Checked == true) {
-                this.MnuShowLogaritmicMode.Enabled = false;
                 this.CmdStartPlot.Text = "Stop";
                 this.ChartTime.Text = "Started";
                 // The device being plotted is fixed when plotting starts.
@@ -391,8 +390,10 @@ namespace LasMk2Explorer {
                 this.label34.Text = "Plotted Device".ToUpper();
                 // SetupPlot clears the chart and resets the axes to their defaults. The
                 // vertical-scale slider is then reapplied below so the chosen zoom survives the
-                // restart.
+                // restart. The log menu stays locked while plotting, so it is disabled after
+                // SetupPlot, which enables it for the Cn2 modes.
                 this.SetupPlot();
+                this.MnuShowLogaritmicMode.Enabled = false;
                 this.ShowSelectedDevice(this.iSelectedDevice);
                 // Plotting is enabled only after the chart is rebuilt, so no row lands on the old
                 // series.
