@@ -192,7 +192,7 @@ public class Form6 : Form
                     // removed character.
                     if (strReceiveBuffer.StartsWith("?."))
                     {
-                        strReceiveBuffer = strReceiveBuffer.Replace("?.", ".");
+                        strReceiveBuffer = strReceiveBuffer.Substring(1);
                         num--;
                     }
                     text = strReceiveBuffer.Substring(0, num);

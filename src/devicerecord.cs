@@ -680,13 +680,12 @@ namespace LasMk2Explorer
                                 // A reply that arrives as "?." (a replaced parity error ahead of
                                 // the dot) is reduced to ".", shortening the buffer by one
                                 // character, so the newline index is moved back by one to keep
-                                // pointing at the same '\n'. Replace affects every "?." in the
-                                // buffer, not only the leading one, so later lines are also
-                                // shortened; their indexes are recomputed by IndexOf on the next
-                                // loop pass.
+                                // pointing at the same '\n'. Only the leading '?' is removed; a
+                                // later line that starts with "?." is reduced on its own loop
+                                // pass.
                                 if (strReceiveBuffer.StartsWith("?."))       // Strip away potential noise
                                 {
-                                    strReceiveBuffer = strReceiveBuffer.Replace("?.", ".");
+                                    strReceiveBuffer = strReceiveBuffer.Substring(1);
                                     ixNewLine--;
                                 }
 
