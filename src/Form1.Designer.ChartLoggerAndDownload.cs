@@ -3,7 +3,7 @@ namespace LasMk2Explorer
     using System.Windows.Forms;
     partial class Form1
     {
-        private void InitializeComponentPart3()
+        private void InitializeChartLoggerAndDownloadPages()
         {
             System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
             System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();

@@ -5,7 +5,7 @@ namespace LasMk2Explorer
     using System.Windows.Forms;
     partial class Form1
     {
-        private void InitializeComponentPart5()
+        private void InitializeHeaderMenuAndForm()
         {
             this.panel1.Controls.Add(this.label4);
             this.panel1.Controls.Add(this.CmdPrevDevice);

@@ -3,7 +3,7 @@ namespace LasMk2Explorer
     using System.Windows.Forms;
     partial class Form1
     {
-        private void InitializeComponentPart2()
+        private void InitializeOverviewAndInstrumentPages()
         {
             this.Comport02.AutoSize = true;
             this.Comport02.Dock = System.Windows.Forms.DockStyle.Fill;

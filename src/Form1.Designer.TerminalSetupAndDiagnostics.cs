@@ -4,7 +4,7 @@ namespace LasMk2Explorer
     using System.Windows.Forms;
     partial class Form1
     {
-        private void InitializeComponentPart4()
+        private void InitializeTerminalSetupAndDiagnosticsPages()
         {
             this.PageTerminal.Controls.Add(this.splitContainer1);
             this.PageTerminal.Controls.Add(this.panel6);

@@ -968,10 +968,10 @@ namespace LasMk2Explorer
             this.DeviceNumber02.Tag = "1";
             this.DeviceNumber02.Text = "-/-";
             this.DeviceNumber02.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeOverviewAndInstrumentPages();
+            InitializeChartLoggerAndDownloadPages();
+            InitializeTerminalSetupAndDiagnosticsPages();
+            InitializeHeaderMenuAndForm();
         }
     }
 }
