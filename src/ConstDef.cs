@@ -14,12 +14,12 @@ namespace LasMk2Explorer
         public const int FIRST_COMPORT_DEVICE = 20;
         public const int DEFAULT_COMPORT_DISPLAY = 27;
 
-        public const float NomimalSignal = 606;
+        public const float NominalSignal = 606;
         /// <summary>
         /// 606 / 100 = 6.06, so dividing a raw Udemod by this gives the signal as a percentage of
         /// nominal, e.g. 606 gives 100.
         /// </summary>
-        public const float RelSignal = NomimalSignal/100;   // 1% from NomimalSignal
+        public const float RelSignal = NominalSignal/100;   // 1% from NominalSignal
 
         public static int[] iSupportedBaudRates = { 1200, 2400, 4800, 9600, 19200, 38400 };
         public static string[] strSupportedFormats = { "8 bits - none - 1 stopbit", 

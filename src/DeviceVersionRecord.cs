@@ -86,7 +86,7 @@ namespace LasMk2Explorer
         public string strRelativeHumidity = "";
         public string strHeatCapacity = "";
         public string strBowenRatio = "";
-        public string strEmpericalConstant = "";
+        public string strEmpiricalConstant = "";
 
         public string strElectronicGain = "";
         public string strFilter1 = "";
@@ -123,7 +123,7 @@ namespace LasMk2Explorer
                 this.strRelativeHumidity = "";
                 this.strHeatCapacity = "";
                 this.strBowenRatio = "";
-                this.strEmpericalConstant = "";
+                this.strEmpiricalConstant = "";
                 this.strElectronicGain = "";
                 this.strFilter1 = "";
                 this.strFilter2 = "";
@@ -165,7 +165,7 @@ namespace LasMk2Explorer
                     strRelativeHumidity = strFields[7];
                     strHeatCapacity = strFields[8];
                     strBowenRatio = strFields[9];
-                    strEmpericalConstant = strFields[10];
+                    strEmpiricalConstant = strFields[10];
                     strElectronicGain = strFields[11];
                     strFilter1 = strFields[12];
                     strFilter2 = strFields[13];

@@ -16,22 +16,22 @@ namespace LasMk2Explorer {
                 case Form1.ePlotID.CN2_DB:
                     this.iSelectedPlot = iPlotID;
                     this.ClearPlot("Cn2", "", "Hfree", "");
-                    this.SelectChartTiles(this.iSelectedPlot, iDevice);
-                    this.MnuShowLogaritmicMode.Enabled = true;
+                    this.SelectChartTitles(this.iSelectedPlot, iDevice);
+                    this.MnuShowLogarithmicMode.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_CN2;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = MIN_CN2;
                     this.chart1.ChartAreas[0].AxisY2.Maximum = this.Y1MAX = MAX_HFREE;
                     this.chart1.ChartAreas[0].AxisY2.Minimum = this.Y1MIN = (double)0;
                     // The Cn2 axis follows the log menu setting. The second axis always stays
                     // linear.
-                    this.chart1.ChartAreas[0].AxisY.IsLogarithmic = this.MnuShowLogaritmicMode.Checked;
+                    this.chart1.ChartAreas[0].AxisY.IsLogarithmic = this.MnuShowLogarithmicMode.Checked;
                     this.chart1.ChartAreas[0].AxisY2.IsLogarithmic = false;
                     break;
                 case Form1.ePlotID.TEMP_WINDSPEED:
                     this.iSelectedPlot = iPlotID;
                     this.ClearPlot("Device Temp", "Air Temp", "WindSpeed", "");
-                    this.SelectChartTiles(this.iSelectedPlot, iDevice);
-                    this.MnuShowLogaritmicMode.Enabled = false;
+                    this.SelectChartTitles(this.iSelectedPlot, iDevice);
+                    this.MnuShowLogarithmicMode.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_TEMPERATURE;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = MIN_TEMPERATURE;
                     this.chart1.ChartAreas[0].AxisY2.Maximum = this.Y1MAX = MAX_WINDSPEED;
@@ -42,8 +42,8 @@ namespace LasMk2Explorer {
                 case Form1.ePlotID.SIGNAL_LEVEL_UDVAR:
                     this.iSelectedPlot = iPlotID;
                     this.ClearPlot("Signal %", "Average Signal%", "UD Var (mV)", "");
-                    this.SelectChartTiles(this.iSelectedPlot, iDevice);
-                    this.MnuShowLogaritmicMode.Enabled = false;
+                    this.SelectChartTitles(this.iSelectedPlot, iDevice);
+                    this.MnuShowLogarithmicMode.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_SIGNALLEVEL;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = (double)0;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
@@ -52,8 +52,8 @@ namespace LasMk2Explorer {
                 case Form1.ePlotID.CN2_REF_VS_CN2_DEVICE:
                     this.iSelectedPlot = iPlotID;
                     this.ClearPlot("", "", "", "Cn2");
-                    this.SelectChartTiles(this.iSelectedPlot, iDevice);
-                    this.MnuShowLogaritmicMode.Enabled = true;
+                    this.SelectChartTitles(this.iSelectedPlot, iDevice);
+                    this.MnuShowLogarithmicMode.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_CN2;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = MIN_CN2;
                     // This mode plots Cn2 against Cn2, so the X axis takes the same range and log
@@ -72,25 +72,25 @@ namespace LasMk2Explorer {
                     this.chart1.Series[12].Points.AddXY(1.1E-13, 9E-14);
                     this.chart1.Series[12].Points.AddXY(1.1E-16, 9E-17);
                     this.chart1.Series[12].Points.AddXY(9E-17, 1.1E-16);
-                    this.chart1.ChartAreas[0].AxisY.IsLogarithmic = this.MnuShowLogaritmicMode.Checked;
-                    this.chart1.ChartAreas[0].AxisX.IsLogarithmic = this.MnuShowLogaritmicMode.Checked;
+                    this.chart1.ChartAreas[0].AxisY.IsLogarithmic = this.MnuShowLogarithmicMode.Checked;
+                    this.chart1.ChartAreas[0].AxisX.IsLogarithmic = this.MnuShowLogarithmicMode.Checked;
                     break;
                 case Form1.ePlotID.ALL_CN2:
                 case Form1.ePlotID.ALL_CN2_DB:
                     this.iSelectedPlot = iPlotID;
                     this.ClearPlot();
-                    this.SelectChartTiles(this.iSelectedPlot, -1);
-                    this.MnuShowLogaritmicMode.Enabled = true;
+                    this.SelectChartTitles(this.iSelectedPlot, -1);
+                    this.MnuShowLogarithmicMode.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_CN2;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = MIN_CN2;
-                    this.chart1.ChartAreas[0].AxisY.IsLogarithmic = this.MnuShowLogaritmicMode.Checked;
+                    this.chart1.ChartAreas[0].AxisY.IsLogarithmic = this.MnuShowLogarithmicMode.Checked;
                     this.chart1.ChartAreas[0].AxisY2.IsLogarithmic = false;
                     break;
                 case Form1.ePlotID.ALL_HFREE:
                     this.iSelectedPlot = iPlotID;
                     this.ClearPlot();
-                    this.SelectChartTiles(this.iSelectedPlot, -1);
-                    this.MnuShowLogaritmicMode.Enabled = false;
+                    this.SelectChartTitles(this.iSelectedPlot, -1);
+                    this.MnuShowLogarithmicMode.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_HFREE;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = (double)0;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
@@ -99,8 +99,8 @@ namespace LasMk2Explorer {
                 case Form1.ePlotID.ALL_SIGNAL_LEVEL:
                     this.iSelectedPlot = iPlotID;
                     this.ClearPlot();
-                    this.SelectChartTiles(this.iSelectedPlot, -1);
-                    this.MnuShowLogaritmicMode.Enabled = false;
+                    this.SelectChartTitles(this.iSelectedPlot, -1);
+                    this.MnuShowLogarithmicMode.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_SIGNALLEVEL;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = (double)0;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
@@ -109,8 +109,8 @@ namespace LasMk2Explorer {
                 case Form1.ePlotID.ALL_CN2_REF_VS_CN2_DEVICE:
                     this.iSelectedPlot = iPlotID;
                     this.ClearPlot();
-                    this.SelectChartTiles(this.iSelectedPlot, -1);
-                    this.MnuShowLogaritmicMode.Enabled = false;
+                    this.SelectChartTitles(this.iSelectedPlot, -1);
+                    this.MnuShowLogarithmicMode.Enabled = false;
                     // The all-device comparison uses a fixed linear range of -25 to 25, and the
                     // log menu is disabled for it.
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = (double)25;
@@ -122,8 +122,8 @@ namespace LasMk2Explorer {
                     // An unknown ID falls back to NONE with a linear range of -100 to 100.
                     this.iSelectedPlot = Form1.ePlotID.NONE;
                     this.ClearPlot();
-                    this.SelectChartTiles(this.iSelectedPlot, -1);
-                    this.MnuShowLogaritmicMode.Enabled = false;
+                    this.SelectChartTitles(this.iSelectedPlot, -1);
+                    this.MnuShowLogarithmicMode.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = 100;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = -100;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
@@ -393,7 +393,7 @@ namespace LasMk2Explorer {
                 // restart. The log menu stays locked while plotting, so it is disabled after
                 // SetupPlot, which enables it for the Cn2 modes.
                 this.SetupPlot();
-                this.MnuShowLogaritmicMode.Enabled = false;
+                this.MnuShowLogarithmicMode.Enabled = false;
                 this.ShowSelectedDevice(this.iSelectedDevice);
                 // Plotting is enabled only after the chart is rebuilt, so no row lands on the old
                 // series.
@@ -408,7 +408,7 @@ namespace LasMk2Explorer {
                 this.SelectedDevice2.BackColor = Color.Transparent;
                 this.SelectedDevice2.ForeColor = SystemColors.ControlText;
                 this.label34.Text = "Selected Device".ToUpper();
-                this.MnuShowLogaritmicMode.Enabled = true;
+                this.MnuShowLogarithmicMode.Enabled = true;
                 this.ShowSelectedDevice(this.iSelectedDevice);
             }
         }

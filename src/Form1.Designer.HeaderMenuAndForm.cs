@@ -162,7 +162,7 @@ namespace LasMk2Explorer
             this.labelSelectedDeviceToolStripMenuItem.Text = "Selected Device";
             this.MnuShowChartOptions.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MnuShowChartTitles,
-            this.MnuShowLogaritmicMode,
+            this.MnuShowLogarithmicMode,
             this.MnuToggleChartColor,
             this.MnuIncreaseScale,
             this.MnuDecreaseScale});
@@ -175,10 +175,10 @@ namespace LasMk2Explorer
             this.MnuShowChartTitles.Name = "MnuShowChartTitles";
             this.MnuShowChartTitles.Size = new System.Drawing.Size(220, 26);
             this.MnuShowChartTitles.Text = "Show Chart Titles";
-            this.MnuShowLogaritmicMode.CheckOnClick = true;
-            this.MnuShowLogaritmicMode.Name = "MnuShowLogaritmicMode";
-            this.MnuShowLogaritmicMode.Size = new System.Drawing.Size(220, 26);
-            this.MnuShowLogaritmicMode.Text = "Logarithmic Mode";
+            this.MnuShowLogarithmicMode.CheckOnClick = true;
+            this.MnuShowLogarithmicMode.Name = "MnuShowLogarithmicMode";
+            this.MnuShowLogarithmicMode.Size = new System.Drawing.Size(220, 26);
+            this.MnuShowLogarithmicMode.Text = "Logarithmic Mode";
             this.MnuToggleChartColor.Name = "MnuToggleChartColor";
             this.MnuToggleChartColor.Size = new System.Drawing.Size(220, 26);
             this.MnuToggleChartColor.Text = "Toggle Chart Color";
@@ -323,9 +323,9 @@ namespace LasMk2Explorer
             }
         }
         private void MnuToggleChartColor_Click(object sender, EventArgs e) {
-            // iColorIdex counts the clicks; even shows the white chart, odd the grey one.
-            this.iColorIdex = (this.iColorIdex + 1) % 2;
-            this.chart1.BackColor = (this.iColorIdex == 0) ? Color.White : Color.LightGray;
+            // iColorIndex counts the clicks; even shows the white chart, odd the grey one.
+            this.iColorIndex = (this.iColorIndex + 1) % 2;
+            this.chart1.BackColor = (this.iColorIndex == 0) ? Color.White : Color.LightGray;
         }
     }
 }

@@ -58,7 +58,7 @@ namespace LasMk2Explorer
             this.Udemod03 = new System.Windows.Forms.Label();
             this.Cn2_03 = new System.Windows.Forms.Label();
             this.HFree_03 = new System.Windows.Forms.Label();
-            this.DevicelNumber04 = new System.Windows.Forms.Label();
+            this.DeviceNumber04 = new System.Windows.Forms.Label();
             this.Comport04 = new System.Windows.Forms.Label();
             this.SerialNr04 = new System.Windows.Forms.Label();
             this.DeviceStatus04 = new System.Windows.Forms.Label();
@@ -191,9 +191,9 @@ namespace LasMk2Explorer
             this.label58 = new System.Windows.Forms.Label();
             this.SendInterval = new System.Windows.Forms.Label();
             this.ZeroDisplacement = new System.Windows.Forms.Label();
-            this.InstalltionHeight = new System.Windows.Forms.Label();
+            this.InstallationHeight = new System.Windows.Forms.Label();
             this.PathLength = new System.Windows.Forms.Label();
-            this.Aperure = new System.Windows.Forms.Label();
+            this.Aperture = new System.Windows.Forms.Label();
             this.label52 = new System.Windows.Forms.Label();
             this.label53 = new System.Windows.Forms.Label();
             this.label54 = new System.Windows.Forms.Label();
@@ -428,7 +428,7 @@ namespace LasMk2Explorer
             this.labelSelectedDeviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MnuShowChartOptions = new System.Windows.Forms.ToolStripMenuItem();
             this.MnuShowChartTitles = new System.Windows.Forms.ToolStripMenuItem();
-            this.MnuShowLogaritmicMode = new System.Windows.Forms.ToolStripMenuItem();
+            this.MnuShowLogarithmicMode = new System.Windows.Forms.ToolStripMenuItem();
             this.MnuToggleChartColor = new System.Windows.Forms.ToolStripMenuItem();
             this.MnuIncreaseScale = new System.Windows.Forms.ToolStripMenuItem();
             this.MnuDecreaseScale = new System.Windows.Forms.ToolStripMenuItem();
@@ -676,7 +676,7 @@ namespace LasMk2Explorer
             this.tableLayoutPanel1.Controls.Add(this.Udemod03, 5, 3);
             this.tableLayoutPanel1.Controls.Add(this.Cn2_03, 6, 3);
             this.tableLayoutPanel1.Controls.Add(this.HFree_03, 7, 3);
-            this.tableLayoutPanel1.Controls.Add(this.DevicelNumber04, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.DeviceNumber04, 0, 4);
             this.tableLayoutPanel1.Controls.Add(this.Comport04, 1, 4);
             this.tableLayoutPanel1.Controls.Add(this.SerialNr04, 2, 4);
             this.tableLayoutPanel1.Controls.Add(this.DeviceStatus04, 3, 4);

@@ -159,9 +159,9 @@ namespace LasMk2Explorer
             // so later status updates leave these labels untouched.
             if (DeviceRec.Config.boConfig1Read || DeviceRec.Config.boConfig2Read)
             {
-                Aperure.Text = DeviceRec.Config.strAperture;
+                Aperture.Text = DeviceRec.Config.strAperture;
                 PathLength.Text = DeviceRec.Config.strPathLength;
-                InstalltionHeight.Text = DeviceRec.Config.strInstallationHeight;
+                InstallationHeight.Text = DeviceRec.Config.strInstallationHeight;
                 ZeroDisplacement.Text = DeviceRec.Config.strZeroDisplacementHeight;
 
                 SendInterval.Text = DeviceRec.Config.strSendInterval;
@@ -303,9 +303,9 @@ namespace LasMk2Explorer
             DeviceTemperature.Text = "-/-";
             StatusFlags.Clear();
 
-            Aperure.Text = "-/-";
+            Aperture.Text = "-/-";
             PathLength.Text = "-/-";
-            InstalltionHeight.Text = "-/-";
+            InstallationHeight.Text = "-/-";
             ZeroDisplacement.Text = "-/-";
 
             SendInterval.Text = "-/-";

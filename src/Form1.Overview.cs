@@ -175,7 +175,7 @@ namespace LasMk2Explorer
                  */
                 if (Device.Items[i].IsOpen)
                 {
-                    if (!Device.Items[i].IsSupended)
+                    if (!Device.Items[i].IsSuspended)
                         ExploreDevice(i);
                 }
                 else
@@ -338,7 +338,7 @@ namespace LasMk2Explorer
 
         private void AssignDeviceRecord04()
         {
-            DeviceNumberText[3] = DevicelNumber04;
+            DeviceNumberText[3] = DeviceNumber04;
             ComportText[3] = Comport04;
             SerialNrText[3] = SerialNr04;
             DeviceStatusText[3] = DeviceStatus04;
@@ -539,12 +539,12 @@ namespace LasMk2Explorer
                     if (PlotSelectedDevice.Checked)
                     {
                         SelectedDevice2.Text = (iEnabledPlotDevice+1).ToString("00");
-                        SelectChartTiles(iSelectedPlot, iEnabledPlotDevice);
+                        SelectChartTitles(iSelectedPlot, iEnabledPlotDevice);
                     }
                     if (PlotAllDevices.Checked)
                     {
                         SelectedDevice2.Text = "ALL";
-                        SelectChartTiles(iSelectedPlot, iEnabledPlotDevice);
+                        SelectChartTitles(iSelectedPlot, iEnabledPlotDevice);
                     }
                 }
                 else
@@ -554,12 +554,12 @@ namespace LasMk2Explorer
                         SelectedDevice2.Text = "ALL";
                         // With no running plot and "all devices" chosen, -1 is passed instead of a
                         // device index.
-                        SelectChartTiles(iSelectedPlot, -1);
+                        SelectChartTitles(iSelectedPlot, -1);
                     }
                     else
                     {
                         SelectedDevice2.Text = SelectedDevice.Text;
-                        SelectChartTiles(iSelectedPlot,idevice);
+                        SelectChartTitles(iSelectedPlot,idevice);
                     }
                 }
             }

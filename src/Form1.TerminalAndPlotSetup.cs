@@ -168,7 +168,7 @@ namespace LasMk2Explorer
 
                 if (DebugLines.Lines.Length > 0)  // output entered characters
                 {
-                    SuspendPollling(5000);
+                    SuspendPolling(5000);
                     // The log shows the command upper-cased, but the unit receives the line as
                     // typed. Only the first line of the box is sent, ended by CR LF.
                     StatusLines_AppendText(DebugLines.Lines[0].ToUpper() + "\r\n");
@@ -281,7 +281,7 @@ namespace LasMk2Explorer
         /// negative iDevice adds no device text. Visibility follows the show-titles menu, and
         /// single-axis plots always hide title 2.
         /// </summary>
-        private void SelectChartTiles(ePlotID iPlotID,int iDevice)
+        private void SelectChartTitles(ePlotID iPlotID,int iDevice)
         {
             string strDeviceInfo = "";
             string strDeviceList = " ";
@@ -310,7 +310,7 @@ namespace LasMk2Explorer
 
                     // In logarithmic mode the values are shown as 10·log10(Cn2), so the axis label
                     // changes with them.
-                    this.chart1.Titles[1].Text = (!MnuShowLogaritmicMode.Checked) ? "Cn2 (m^-2/3)" : "10LOG(Cn2)";
+                    this.chart1.Titles[1].Text = (!MnuShowLogarithmicMode.Checked) ? "Cn2 (m^-2/3)" : "10LOG(Cn2)";
                     this.chart1.Titles[1].Visible = MnuShowChartTitles.Checked;
 
                     this.chart1.Titles[2].Text = "H Free (W/m^2)";
@@ -343,7 +343,7 @@ namespace LasMk2Explorer
                     this.chart1.Titles[0].Text = "CN2 REF vs CN2 of"+strDeviceInfo;
                     this.chart1.Titles[0].Visible = MnuShowChartTitles.Checked;
 
-                    this.chart1.Titles[1].Text = ((!MnuShowLogaritmicMode.Checked) ? "Cn2 Device" : "10LOG(Cn2) Device") + (iDevice+1).ToString("");
+                    this.chart1.Titles[1].Text = ((!MnuShowLogarithmicMode.Checked) ? "Cn2 Device" : "10LOG(Cn2) Device") + (iDevice+1).ToString("");
                     this.chart1.Titles[1].Visible = MnuShowChartTitles.Checked;
 
                     this.chart1.Titles[2].Text = "";
@@ -355,7 +355,7 @@ namespace LasMk2Explorer
                     this.chart1.Titles[0].Text = "CN2 of DEVICES"+strDeviceList;
                     this.chart1.Titles[0].Visible = MnuShowChartTitles.Checked;
 
-                    this.chart1.Titles[1].Text = (!MnuShowLogaritmicMode.Checked) ? "Cn2 (m^-2/3)" : "10LOG(Cn2)";
+                    this.chart1.Titles[1].Text = (!MnuShowLogarithmicMode.Checked) ? "Cn2 (m^-2/3)" : "10LOG(Cn2)";
                     this.chart1.Titles[1].Visible = MnuShowChartTitles.Checked;
 
                     this.chart1.Titles[2].Text = "";

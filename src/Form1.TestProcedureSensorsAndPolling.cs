@@ -227,7 +227,7 @@ namespace LasMk2Explorer
 		MnuPollDevice.Checked = !MnuPollDevice.Checked;
 	}
 
-	private void SuspendPollling(int timeout)
+	private void SuspendPolling(int timeout)
 	{
 		// Disabling the timer before setting the interval restarts the countdown, so the whole
 		// timeout runs from this call. The timeout is in milliseconds and must be at least 1, or

@@ -112,7 +112,7 @@ namespace LasMk2Explorer
     private ePlotID iSelectedPlot;
     private int iMaxPlotArea;
     private string strUnitCn2 = "";
-    private int iColorIdex = 0;
+    private int iColorIndex = 0;
 
     private IContainer components;
     private TabControl tabControl1;
@@ -169,7 +169,7 @@ namespace LasMk2Explorer
     private Label Udemod03;
     private Label Cn2_03;
     private Label HFree_03;
-    private Label DevicelNumber04;
+    private Label DeviceNumber04;
     private Label Comport04;
     private Label SerialNr04;
     private Label DeviceStatus04;
@@ -408,9 +408,9 @@ namespace LasMk2Explorer
     private Label label58;
     private Label SendInterval;
     private Label ZeroDisplacement;
-    private Label InstalltionHeight;
+    private Label InstallationHeight;
     private Label PathLength;
-    private Label Aperure;
+    private Label Aperture;
     private Label label52;
     private Label label53;
     private Label label54;
@@ -422,7 +422,7 @@ namespace LasMk2Explorer
     private ToolStripMenuItem MnuToggleChartColor;
     private ToolStripMenuItem helpToolStripMenuItem;
     private RadioButton radioButton7;
-    private ToolStripMenuItem MnuShowLogaritmicMode;
+    private ToolStripMenuItem MnuShowLogarithmicMode;
     private ToolStripMenuItem MnuIncreaseScale;
     private ToolStripMenuItem MnuDecreaseScale;
     private Label label59;
@@ -562,7 +562,7 @@ namespace LasMk2Explorer
         // regional settings are.
         Application.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
 
-        Parse.Set_NumberDecimalSeperator(Application.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+        Parse.Set_NumberDecimalSeparator(Application.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
         // Ten device records, matching the ten rows of label arrays on the overview. Only the
         // first record gets a port here; the others are left without one at this point.

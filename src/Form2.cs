@@ -153,7 +153,7 @@ namespace LasMk2Explorer
                 }
                 if (d.IsCreated && !d.IsOpen) {
                     // Used only when auto baud is chosen.
-                    int okBaut = 19200;
+                    int okBaud = 19200;
                     int okBits = 8;
                     // Default enum value, which is Parity.None.
                     Parity okParity = new Parity();
@@ -161,7 +161,7 @@ namespace LasMk2Explorer
                     if (SelectBaudRate.SelectedIndex >= 0 && SelectFormat.SelectedIndex >= 0 && SelectComport.SelectedIndex >= 0) {
                                 // auto baudrate flag
                         if (SelectBaudRate.SelectedIndex > 0) {
-                            okBaut = ConstDef.iSupportedBaudRates[SelectBaudRate.SelectedIndex];
+                            okBaud = ConstDef.iSupportedBaudRates[SelectBaudRate.SelectedIndex];
                             d.boAutoBaud = false;
                         } else {
                             d.boAutoBaud = true;
@@ -198,7 +198,7 @@ namespace LasMk2Explorer
 
                         // Always one stop bit. The last two arguments are the receive and send
                         // timeouts.
-                        if (d.Open(SelectComport.Text, okBaut, okBits, StopBits.One, okParity, 250, 250)) {
+                        if (d.Open(SelectComport.Text, okBaud, okBits, StopBits.One, okParity, 250, 250)) {
                             iDefaultSelectedComport = SelectComport.SelectedIndex;
                             // Rebuilds the list so the port just opened drops out of it.
                             if (GetInstalledPorts(SelectComport, "") <= 1) {

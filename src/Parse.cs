@@ -7,9 +7,9 @@ namespace LasMk2Explorer {
         /// Must hold at least one character; the parse and format methods below use only its first
         /// character.
         /// </summary>
-        public static string strDecimalSeperator = ".";
-        public static void Set_NumberDecimalSeperator(string decimalseperator) {
-            strDecimalSeperator = decimalseperator;
+        public static string strDecimalSeparator = ".";
+        public static void Set_NumberDecimalSeparator(string decimalseparator) {
+            strDecimalSeparator = decimalseparator;
         }
 
         public static uint ParseUnsigned(string strNumString, uint uDefaultValue = 0) {
@@ -45,7 +45,7 @@ namespace LasMk2Explorer {
             try {
                 // Swaps '.' for the set separator so "12.5" parses under the current culture; a
                 // null string throws and is caught, giving the default.
-                strNumString = strNumString.Replace('.', strDecimalSeperator[0]);
+                strNumString = strNumString.Replace('.', strDecimalSeparator[0]);
                 if (float.TryParse(strNumString, out fReply) == false) {
                     fReply = fDefaultValue;
                 }
@@ -59,7 +59,7 @@ namespace LasMk2Explorer {
             double dfReply = dfDefaultValue;
 
             try {
-                strNumString = strNumString.Replace('.', strDecimalSeperator[0]);
+                strNumString = strNumString.Replace('.', strDecimalSeparator[0]);
                 if (double.TryParse(strNumString, out dfReply) == false) {
                     dfReply = dfDefaultValue;
                 }
@@ -76,14 +76,14 @@ namespace LasMk2Explorer {
             string strLogValue = String.Format(format, df);
             // With separator ',' and 12,5 this gives "12.5"; any other ',' in the output, such as
             // a group separator, becomes '.' too.
-            return strLogValue.Replace(strDecimalSeperator[0], '.');
+            return strLogValue.Replace(strDecimalSeparator[0], '.');
         }
 
         // formats a double with region sensitive decimal seperators into seperators '.' used as standard.
         // this is useful for formatting numbers on log outputs etc...
         public static string FormatDouble(double df) {
             string strLogValue = df.ToString();
-            return strLogValue.Replace(strDecimalSeperator[0], '.');
+            return strLogValue.Replace(strDecimalSeparator[0], '.');
         }
 
         // splits the command reply received from the station

@@ -158,7 +158,7 @@ namespace LasMk2Explorer {
 
         public static void CalculateAverage() {
             for (int z = 0; z < RecordCount; z++) {
-                Items[z].CalucalateAverage();
+                Items[z].CalculateAverage();
             }
         }
 

@@ -43,7 +43,7 @@ namespace LasMk2Explorer
             }
         }
 
-        public void CalucalateAverage()
+        public void CalculateAverage()
         {
             // With no samples since the last restart the average stays empty instead of dividing
             // by zero.

@@ -326,7 +326,7 @@ namespace LasMk2Explorer
         public String ErrorMessage { get { return strErrMessage; } set { strErrMessage = value.Trim(new char[] { '\r', '\n', ' ' }) + "\r\n"; loErrCount++; boIsError = true; } }
         public bool IsError { get { return boIsError; } set { boIsError = value; } }
         public bool IsReady { get { return IsOpen && (eDeviceState == eDeviceStates.READY) ? true : false; } }
-        public bool IsSupended { get { return (iSuspendTimeout > 0) ? true : false; } }
+        public bool IsSuspended { get { return (iSuspendTimeout > 0) ? true : false; } }
 
 
         public void Clear()
