@@ -927,17 +927,17 @@ namespace LasMk2Explorer
                         // Clears the previous entry so a reading is never carried over to the next
                         // step.
                         _InputValue.Text = "";
-                        int comma = value.IndexOf(';');
+                        int iSeparator = value.IndexOf(';');
                         // A ';' at position 0 is not treated as a separator, so the whole caption
                         // becomes the header with no unit.
-                        if (comma > 0)
+                        if (iSeparator > 0)
                         {
-                            _InputHeader.Text = value.Substring(0, comma);
+                            _InputHeader.Text = value.Substring(0, iSeparator);
 
                             // Extract unit description
-                            if (comma + 1 < value.Length)
+                            if (iSeparator + 1 < value.Length)
                             {  
-                                _InputUnits.Text = value.Substring(comma + 1, value.Length - comma - 1);
+                                _InputUnits.Text = value.Substring(iSeparator + 1, value.Length - iSeparator - 1);
                                 _InputValue.Visible = _InputHeader.Visible = _InputUnits.Visible = true;
                             }
                             else

@@ -499,7 +499,7 @@ namespace LasMk2Explorer
             this.CmdLogSelectedDeviceOnly.TabIndex = 12;
             this.CmdLogSelectedDeviceOnly.Text = "Selected Device Only";
             this.CmdLogSelectedDeviceOnly.UseVisualStyleBackColor = true;
-            this.CmdLogSelectedDeviceOnly.Click += new System.EventHandler(this.CmdSelectAllLogDevices_Click);
+            this.CmdLogSelectedDeviceOnly.Click += new System.EventHandler(this.CmdLogSelectedDeviceOnly_Click);
             this.PageDownload.Controls.Add(this.panel2);
             this.PageDownload.Controls.Add(this.panel12);
             this.PageDownload.Location = new System.Drawing.Point(4, 32);

@@ -493,7 +493,7 @@ namespace LasMk2Explorer
             this.panelDiagnosticsMode.Controls.Add(this.TestDirections);
             this.panelDiagnosticsMode.Controls.Add(this.TestValue);
             this.panelDiagnosticsMode.Controls.Add(this.TestResult);
-            this.panelDiagnosticsMode.Controls.Add(this.OptionDisableDiagnosticsMode);
+            this.panelDiagnosticsMode.Controls.Add(this.OptionServiceModeEnabled);
             this.panelDiagnosticsMode.Controls.Add(this.LabelEnterValueDVM);
             this.panelDiagnosticsMode.Controls.Add(this.ValueDVM);
             this.panelDiagnosticsMode.Controls.Add(this.LabelUnitsDVM);
@@ -523,12 +523,12 @@ namespace LasMk2Explorer
             this.TestResult.Name = "TestResult";
             this.TestResult.Size = new System.Drawing.Size(300, 30);
             this.TestResult.TabIndex = 2;
-            this.OptionDisableDiagnosticsMode.Location = new System.Drawing.Point(330, 318);
-            this.OptionDisableDiagnosticsMode.Name = "OptionDisableDiagnosticsMode";
-            this.OptionDisableDiagnosticsMode.Size = new System.Drawing.Size(262, 24);
-            this.OptionDisableDiagnosticsMode.TabIndex = 3;
-            this.OptionDisableDiagnosticsMode.Text = "Service mode enabled";
-            this.OptionDisableDiagnosticsMode.UseVisualStyleBackColor = true;
+            this.OptionServiceModeEnabled.Location = new System.Drawing.Point(330, 318);
+            this.OptionServiceModeEnabled.Name = "OptionServiceModeEnabled";
+            this.OptionServiceModeEnabled.Size = new System.Drawing.Size(262, 24);
+            this.OptionServiceModeEnabled.TabIndex = 3;
+            this.OptionServiceModeEnabled.Text = "Service mode enabled";
+            this.OptionServiceModeEnabled.UseVisualStyleBackColor = true;
             this.LabelEnterValueDVM.Location = new System.Drawing.Point(12, 358);
             this.LabelEnterValueDVM.Name = "LabelEnterValueDVM";
             this.LabelEnterValueDVM.Size = new System.Drawing.Size(250, 22);

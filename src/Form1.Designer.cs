@@ -390,7 +390,7 @@ namespace LasMk2Explorer
             this.ValueDVM = new System.Windows.Forms.TextBox();
             this.SelectNextTest = new System.Windows.Forms.Button();
             this.LabelEnterValueDVM = new System.Windows.Forms.Label();
-            this.OptionDisableDiagnosticsMode = new System.Windows.Forms.CheckBox();
+            this.OptionServiceModeEnabled = new System.Windows.Forms.CheckBox();
             this.panel14 = new System.Windows.Forms.Panel();
             this.SelectedSerialNumber6 = new System.Windows.Forms.Label();
             this.label64 = new System.Windows.Forms.Label();

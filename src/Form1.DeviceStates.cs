@@ -150,7 +150,7 @@ namespace LasMk2Explorer
                 }
                 StatusFlags.AppendText(DecodeStatusFlags(DeviceRec.Status.uStatusBits));
                 // Bit 0x800 is the service mode flag, according to DecodeStatusFlags.
-                OptionDisableDiagnosticsMode.Checked = ((DeviceRec.Status.uStatusBits & 0x0800) != 0);
+                OptionServiceModeEnabled.Checked = ((DeviceRec.Status.uStatusBits & 0x0800) != 0);
                 DeviceRec.Status.uOldStatusBits = DeviceRec.Status.uStatusBits;
                 uOldStatusFlags = DeviceRec.Status.uStatusBits;
             }

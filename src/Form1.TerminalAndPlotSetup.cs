@@ -43,7 +43,7 @@ namespace LasMk2Explorer
         /// Afterwards the select-all button is unchecked and only the log box of the selected
         /// device is ticked. An index outside 0..9 leaves every box cleared.
         /// </summary>
-        private void CmdSelectAllLogDevices_Click(object sender, EventArgs e)
+        private void CmdLogSelectedDeviceOnly_Click(object sender, EventArgs e)
         {
             if (CmdSelectAllLogDevices.Checked) CmdSelectAllLogDevices.Checked = false;
 

@@ -266,9 +266,9 @@ namespace LasMk2Explorer
 
         private void CommunicationTest(Diagnostics.TestRecord record, int iDeviceID, ref Form6 CommandLine)
         {
-            // This step depends on the diagnostics-mode option being checked, which acknowledges
+            // This step depends on the service-mode option being checked, which acknowledges
             // service mode. Without it the step repeats after the message.
-            if (OptionDisableDiagnosticsMode.Checked)
+            if (OptionServiceModeEnabled.Checked)
             {
                 CommandLine.Write(".Set Date=99/01/01;Time=12:00:00\r\n");
                 CommandLine.ShowDialog(iDeviceID, boKeepAlive);

@@ -27,10 +27,10 @@ namespace LasMk2Explorer
 			// The pass band is centred on the span, and its half-width is the sensor's full range
 			// times fAllowedSensorError, rounded to whole units. With the values 60 and 0 given to
 			// ParseFloat, the band is 60 ± 60 × fAllowedSensorError.
-			float iTemp = (float)Math.Round(windSpeedSpan - (windSpeedSpan - windSpeedOffset) * fAllowedSensorError, 0);
-			float jTemp = (float)Math.Round(windSpeedSpan + (windSpeedSpan - windSpeedOffset) * fAllowedSensorError, 0);
+			float min = (float)Math.Round(windSpeedSpan - (windSpeedSpan - windSpeedOffset) * fAllowedSensorError, 0);
+			float max = (float)Math.Round(windSpeedSpan + (windSpeedSpan - windSpeedOffset) * fAllowedSensorError, 0);
 
-			LasMk2Explorer.Diagnostics.SetTestLimits(LasMk2Explorer.Diagnostics.eTestID.WindSpeedSpanBusy, iTemp, jTemp, iTemp, jTemp);
+			LasMk2Explorer.Diagnostics.SetTestLimits(LasMk2Explorer.Diagnostics.eTestID.WindSpeedSpanBusy, min, max, min, max);
 			LasMk2Explorer.Diagnostics.SelectedTest = LasMk2Explorer.Diagnostics.ShowSelectedTest(LasMk2Explorer.Diagnostics.eTestID.WindSpeedSpanBusy);
 		}
 
@@ -65,10 +65,10 @@ namespace LasMk2Explorer
 			// values -35 and 45 given to ParseFloat, the range is 80 and the centre is -30, so the
 			// band is -30 ± 80 × fAllowedSensorError, rounded.
 			float fMiddle = airTemperatureOffset + (airTemperatureSpan - airTemperatureOffset) * 1f / 16f;
-			float iTemp = (float)Math.Round(fMiddle - (airTemperatureSpan - airTemperatureOffset) * fAllowedSensorError, 0);
-			float jTemp = (float)Math.Round(fMiddle + (airTemperatureSpan - airTemperatureOffset) * fAllowedSensorError, 0);
+			float min = (float)Math.Round(fMiddle - (airTemperatureSpan - airTemperatureOffset) * fAllowedSensorError, 0);
+			float max = (float)Math.Round(fMiddle + (airTemperatureSpan - airTemperatureOffset) * fAllowedSensorError, 0);
 
-			LasMk2Explorer.Diagnostics.SetTestLimits(LasMk2Explorer.Diagnostics.eTestID.AirTemperatureOffsetBusy, iTemp, jTemp, iTemp, jTemp);
+			LasMk2Explorer.Diagnostics.SetTestLimits(LasMk2Explorer.Diagnostics.eTestID.AirTemperatureOffsetBusy, min, max, min, max);
 			LasMk2Explorer.Diagnostics.SelectedTest = LasMk2Explorer.Diagnostics.ShowSelectedTest(LasMk2Explorer.Diagnostics.eTestID.AirTemperatureOffsetBusy);
 		}
 
@@ -94,10 +94,10 @@ namespace LasMk2Explorer
 			// With the values 900 and 1050 given to ParseFloat, the range is 150 and the centre is
 			// 909.375 before the band is applied.
 			float fMiddle = airPressureOffset + (airPressureSpan - airPressureOffset) * 1f / 16f;
-			float iTemp = (float)Math.Round(fMiddle - (airPressureSpan - airPressureOffset) * fAllowedSensorError, 0);
-			float jTemp = (float)Math.Round(fMiddle + (airPressureSpan - airPressureOffset) * fAllowedSensorError, 0);
+			float min = (float)Math.Round(fMiddle - (airPressureSpan - airPressureOffset) * fAllowedSensorError, 0);
+			float max = (float)Math.Round(fMiddle + (airPressureSpan - airPressureOffset) * fAllowedSensorError, 0);
 
-			LasMk2Explorer.Diagnostics.SetTestLimits(LasMk2Explorer.Diagnostics.eTestID.AirPressureOffsetBusy, iTemp, jTemp, iTemp, jTemp);
+			LasMk2Explorer.Diagnostics.SetTestLimits(LasMk2Explorer.Diagnostics.eTestID.AirPressureOffsetBusy, min, max, min, max);
 			LasMk2Explorer.Diagnostics.SelectedTest = LasMk2Explorer.Diagnostics.ShowSelectedTest(LasMk2Explorer.Diagnostics.eTestID.AirPressureOffsetBusy);
 		}
 
@@ -123,10 +123,10 @@ namespace LasMk2Explorer
 			// With the values 0 and 60 given to ParseFloat, the range is 60 and the centre is
 			// 3.75.
 			float fMiddle = windSpeedOffset + (windSpeedSpan - windSpeedOffset) * 1f / 16f;
-			float iTemp = (float)Math.Round(fMiddle - (windSpeedSpan - windSpeedOffset) * fAllowedSensorError, 0);
-			float jTemp = (float)Math.Round(fMiddle + (windSpeedSpan - windSpeedOffset) * fAllowedSensorError, 0);
+			float min = (float)Math.Round(fMiddle - (windSpeedSpan - windSpeedOffset) * fAllowedSensorError, 0);
+			float max = (float)Math.Round(fMiddle + (windSpeedSpan - windSpeedOffset) * fAllowedSensorError, 0);
 
-			LasMk2Explorer.Diagnostics.SetTestLimits(LasMk2Explorer.Diagnostics.eTestID.WindSpeedOffsetBusy, iTemp, jTemp, iTemp, jTemp);
+			LasMk2Explorer.Diagnostics.SetTestLimits(LasMk2Explorer.Diagnostics.eTestID.WindSpeedOffsetBusy, min, max, min, max);
 			LasMk2Explorer.Diagnostics.SelectedTest = LasMk2Explorer.Diagnostics.ShowSelectedTest(LasMk2Explorer.Diagnostics.eTestID.WindSpeedOffsetBusy);
 		}
 

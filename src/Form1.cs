@@ -488,7 +488,7 @@ namespace LasMk2Explorer
     private Label label74;
     private Label SoftwareVersion5;
     private Label label72;
-    private CheckBox OptionDisableDiagnosticsMode;
+    private CheckBox OptionServiceModeEnabled;
     private GroupBox panelDiagnosticsMode;
     private Button CmdRepeatTest;
     private Button CmdStopTest;
@@ -629,9 +629,9 @@ namespace LasMk2Explorer
     {
       timer1.Enabled = false;
 
-      foreach (DeviceRecord od in Device.Items)
+      foreach (DeviceRecord DeviceRec in Device.Items)
       {
-        od.DisposePort();
+        DeviceRec.DisposePort();
       }
     }
 
@@ -644,9 +644,9 @@ namespace LasMk2Explorer
       CmdStartLog.Checked = false;
       timer1.Enabled = false;
 
-      foreach (DeviceRecord od in Device.Items)
+      foreach (DeviceRecord DeviceRec in Device.Items)
       {
-        od.Close();
+        DeviceRec.Close();
       }
     }
 

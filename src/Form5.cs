@@ -348,7 +348,7 @@ namespace LasMk2Explorer
             // Reports every port shared by two devices, or by a device and the enabled remote
             // display, by appending to ErrorMessage and setting LabelErrorFlag. It never clears
             // them, so the caller does. Returns false if any conflict was found.
-            string dev;
+            string strPort;
             bool retVal = true;
 
             ComboBox[] SelectPort = new ComboBox[10];
@@ -369,18 +369,18 @@ namespace LasMk2Explorer
             {
                 if (SelectPort[i].SelectedIndex >= 0)
                 {
-                    dev = SelectPort[i].Text;
+                    strPort = SelectPort[i].Text;
                     // Any number of devices may be OFFLINE; those and unselected boxes are never
                     // reported. Port names must match exactly, case included.
-                    if (!dev.StartsWith("OFFLINE"))
+                    if (!strPort.StartsWith("OFFLINE"))
                     {
                         for (int j = i + 1; j < 8; j++)
                         {
-                            if (SelectPort[j].SelectedIndex >= 0 && dev.CompareTo(SelectPort[j].Text) == 0)
+                            if (SelectPort[j].SelectedIndex >= 0 && strPort.CompareTo(SelectPort[j].Text) == 0)
                             {
                                 retVal = false;
                                 LabelErrorFlag.Text = "There are one or more Errors";
-                                ErrorMessage.AppendText("Commmunication Port " + dev + " is used by Device # " + (i + 1) + " and " + (j + 1) + ".\r\n");
+                                ErrorMessage.AppendText("Commmunication Port " + strPort + " is used by Device # " + (i + 1) + " and " + (j + 1) + ".\r\n");
                             }
                         }
                     }
@@ -390,17 +390,17 @@ namespace LasMk2Explorer
             {
                 if (SelectPort[i].SelectedIndex >= 0)
                 {
-                    dev = SelectPort[i].Text;
-                    if (!dev.StartsWith("OFFLINE"))
+                    strPort = SelectPort[i].Text;
+                    if (!strPort.StartsWith("OFFLINE"))
                     {
                         // The display port counts only when the display is enabled and a port is
                         // chosen.
                         if (SelectComportDisplay.SelectedIndex >= 0 && OptionEnableDisplay.Checked &&
-                            dev.CompareTo(SelectComportDisplay.Text) == 0)
+                            strPort.CompareTo(SelectComportDisplay.Text) == 0)
                         {
                             retVal = false;
                             LabelErrorFlag.Text = "There are one or more Errors";
-                            ErrorMessage.AppendText("Commmunication Port " + dev + " is used by Device # " + (i + 1) + " and the Remote Display.\r\n");
+                            ErrorMessage.AppendText("Commmunication Port " + strPort + " is used by Device # " + (i + 1) + " and the Remote Display.\r\n");
                         }
                     }
                 }

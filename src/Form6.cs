@@ -174,69 +174,69 @@ public class Form6 : Form
 
     private bool GetResponse(out string? strNewResponse)
     {
-        bool result = false;
+        bool boAcknowledged = false;
         strNewResponse = "";
         try
         {
-            string text = "";
+            string strLine = "";
             if (Device.Items[iDeviceID].BytesToRead > 0)
             {
                 strReceiveBuffer += Device.Items[iDeviceID].ReadExisting();
             }
             if (strReceiveBuffer.Length > 0)
             {
-                int num = strReceiveBuffer.IndexOf('\n');
-                if (num >= 0)
+                int iLineEnd = strReceiveBuffer.IndexOf('\n');
+                if (iLineEnd >= 0)
                 {
                     // A leading "?." is collapsed to ".". The newline index moves back by the one
                     // removed character.
                     if (strReceiveBuffer.StartsWith("?."))
                     {
                         strReceiveBuffer = strReceiveBuffer.Substring(1);
-                        num--;
+                        iLineEnd--;
                     }
-                    text = strReceiveBuffer.Substring(0, num);
-                    text = text.Trim();
-                    text = text.ToUpper();
-                    result = false;
-                    if (text.Length != 0)
+                    strLine = strReceiveBuffer.Substring(0, iLineEnd);
+                    strLine = strLine.Trim();
+                    strLine = strLine.ToUpper();
+                    boAcknowledged = false;
+                    if (strLine.Length != 0)
                     {
-                        RxData.AppendText(text + "\r\n");
-                        RxQueue.Write(text);
-                        if (text.StartsWith(".VERSION") && boWaitVersion)
+                        RxData.AppendText(strLine + "\r\n");
+                        RxQueue.Write(strLine);
+                        if (strLine.StartsWith(".VERSION") && boWaitVersion)
                         {
                             boWaitVersion = false;
                         }
-                        if (text.StartsWith(".OK") || text.StartsWith("$OK"))
+                        if (strLine.StartsWith(".OK") || strLine.StartsWith("$OK"))
                         {
                             strNewResponse = strLastResponse;
                             strLastResponse = "";
                             // While a restart waits for .VERSION, an .OK is shown but does not
                             // count as an acknowledgement.
-                            result = !boWaitVersion;
+                            boAcknowledged = !boWaitVersion;
                         }
-                        else if (!text.StartsWith(".DATA") || !boSuppressStatus)
+                        else if (!strLine.StartsWith(".DATA") || !boSuppressStatus)
                         {
-                            if (!text.StartsWith(".STATUS") || !boSuppressStatus)
+                            if (!strLine.StartsWith(".STATUS") || !boSuppressStatus)
                             {
-                                if (!text.StartsWith(".ERROR=0021") || !boSuppressStatus)
+                                if (!strLine.StartsWith(".ERROR=0021") || !boSuppressStatus)
                                 {
-                                    if (text.StartsWith(".ERROR") && boSuppressStatus)
+                                    if (strLine.StartsWith(".ERROR") && boSuppressStatus)
                                     {
                                         // Ticking "Don't Quit" sets boDebugCommunication, so the
                                         // dialog stays open after the script ends and the error
                                         // can be read.
                                         cmdKeepAlive.Checked = true;
                                     }
-                                    else if (!text.StartsWith(".INFO") || !boSuppressStatus)
+                                    else if (!strLine.StartsWith(".INFO") || !boSuppressStatus)
                                     {
                                         if (strLastResponse.Length < 500)
                                         {
-                                            strLastResponse = strLastResponse + text.Trim() + "\r\n";
+                                            strLastResponse = strLastResponse + strLine.Trim() + "\r\n";
                                         }
                                         else
                                         {
-                                            strLastResponse = text.Trim() + "\r\n";
+                                            strLastResponse = strLine.Trim() + "\r\n";
                                             strErrorMessage = "Invalid Buffer Size\r\n";
                                         }
                                     }
@@ -246,9 +246,9 @@ public class Form6 : Form
                     }
                     // Only one line is taken per call. Anything after the newline stays buffered
                     // for the next tick.
-                    if (num + 1 < strReceiveBuffer.Length)
+                    if (iLineEnd + 1 < strReceiveBuffer.Length)
                     {
-                        strReceiveBuffer = strReceiveBuffer.Substring(num + 1);
+                        strReceiveBuffer = strReceiveBuffer.Substring(iLineEnd + 1);
                     }
                     else
                     {
@@ -261,7 +261,7 @@ public class Form6 : Form
         {
             strErrorMessage = ex.Message;
         }
-        return result;
+        return boAcknowledged;
     }
 
     private void timer1_Tick(object? sender, EventArgs e)
@@ -298,8 +298,8 @@ public class Form6 : Form
                             // fields do not parse. The request is then emptied, so nothing but a
                             // blank write goes out, and the following .OK is accepted only after
                             // .VERSION arrives.
-                            string[] array = Parse.ParseReply(str_request);
-                            Device.Items[iDeviceID].Open(Device.Items[iDeviceID].PortName, Parse.ParseInt(array[1], 19200), Parse.ParseInt(array[2], 8), StopBits.One, ConstDef.ConvertParity(array[3]), 250, 250);
+                            string[] strFields = Parse.ParseReply(str_request);
+                            Device.Items[iDeviceID].Open(Device.Items[iDeviceID].PortName, Parse.ParseInt(strFields[1], 19200), Parse.ParseInt(strFields[2], 8), StopBits.One, ConstDef.ConvertParity(strFields[3]), 250, 250);
                             str_request = "";
                             boWaitVersion = true;
                             iDelay += 50;

@@ -52,19 +52,19 @@ namespace LasMk2Explorer
 
             try
             {
-                String[] str = Parse.ParseReply(strCommand);
+                String[] strFields = Parse.ParseReply(strCommand);
 
-                strAirTemperatureOffset = str[1];
-                strAirTemperatureSpan = str[2];
-                strDefaultAirTemperature = str[3];
-                strAirPressureOffset = str[4];
-                strAirPressureSpan = str[5];
-                strDefaultAirPressure = str[6];
-                strWindSpeedOffset = str[7];
-                strWindSpeedSpan = str[8];
-                strDefaultWindSpeed = str[9];
-                strDefaultDeviceTemperature = str[10];
-                strAnalogOutputError = str[11];
+                strAirTemperatureOffset = strFields[1];
+                strAirTemperatureSpan = strFields[2];
+                strDefaultAirTemperature = strFields[3];
+                strAirPressureOffset = strFields[4];
+                strAirPressureSpan = strFields[5];
+                strDefaultAirPressure = strFields[6];
+                strWindSpeedOffset = strFields[7];
+                strWindSpeedSpan = strFields[8];
+                strDefaultWindSpeed = strFields[9];
+                strDefaultDeviceTemperature = strFields[10];
+                strAnalogOutputError = strFields[11];
                 strAnalogOffsetError = "0";
                 boDataRead = stat = true;
 
@@ -102,14 +102,14 @@ namespace LasMk2Explorer
 
             try
             {
-                String[] str = Parse.ParseReply(strCommand);
+                String[] strFields = Parse.ParseReply(strCommand);
 
                 // A missing or non-numeric code parses as -1 and is treated as an undefined error.
                 // Codes 1 and 21 are warnings, 0 clears the message, every other code is an error.
-                if ((iDeviceErrorCode = Parse.ParseInt(str[1], -1)) >= 0)
+                if ((iDeviceErrorCode = Parse.ParseInt(strFields[1], -1)) >= 0)
                 {
-                    if (str[2].Length == 0)
-                        str[2] = "Undefined Error";
+                    if (strFields[2].Length == 0)
+                        strFields[2] = "Undefined Error";
 
                     switch (iDeviceErrorCode)
                     {
@@ -119,11 +119,11 @@ namespace LasMk2Explorer
                             break;
                         case 1:
                         case 21:
-                            strDeviceErrorMessage = "Device warning: " + iDeviceErrorCode.ToString("000") + ", " + str[2];
+                            strDeviceErrorMessage = "Device warning: " + iDeviceErrorCode.ToString("000") + ", " + strFields[2];
                             boIsError = false;
                             break;
                         default:
-                            strDeviceErrorMessage = "Device error: " + iDeviceErrorCode.ToString("000") + ", " + str[2];
+                            strDeviceErrorMessage = "Device error: " + iDeviceErrorCode.ToString("000") + ", " + strFields[2];
                             boIsError = true;
                             break;
                     }
@@ -175,13 +175,13 @@ namespace LasMk2Explorer
 
             try
             {
-                String[] str = Parse.ParseReply(strCommand);
+                String[] strFields = Parse.ParseReply(strCommand);
 
                 boValidDate = false;
 
                 if (strNewDate.Trim().Length == 8)
                 {
-                    if (strNewDate.Trim().CompareTo(str[1].Trim()) == 0)
+                    if (strNewDate.Trim().CompareTo(strFields[1].Trim()) == 0)
                         stat = boValidDate = true;
                 }
 
@@ -202,7 +202,7 @@ namespace LasMk2Explorer
 
             try
             {
-                String[] str = Parse.ParseReply(strCommand);
+                String[] strFields = Parse.ParseReply(strCommand);
                 String strT1, strT2;
 
                 boValidTime = false;
@@ -212,7 +212,7 @@ namespace LasMk2Explorer
                 // last character still match. The different placeholders "XXX" and "YYY" make a
                 // wrong-length value on either side fail.
                 strT1 = strNewTime.Trim().Length == 8 ? strNewTime.Trim().Substring(0, 7) : "XXX";
-                strT2 = str[1].Trim().Length == 8 ? str[1].Trim().Substring(0, 7) : "YYY";
+                strT2 = strFields[1].Trim().Length == 8 ? strFields[1].Trim().Substring(0, 7) : "YYY";
 
                 if (strT1.CompareTo(strT2) == 0)
                     stat = boValidTime = true;
@@ -258,19 +258,19 @@ namespace LasMk2Explorer
 
             try
             {
-                String[] str = Parse.ParseReply(strCommand);
+                String[] strFields = Parse.ParseReply(strCommand);
 
                 // Only the GPS status variant 7 is accepted; fields 8 and 9 are skipped and the
                 // date is taken from field 10.
-                if (str[1] == "7")
+                if (strFields[1] == "7")
                 {
-                    strUtcTime = str[2];
-                    strGpsStatus = str[3];
-                    strLatitude = str[4];
-                    strNorthInd = str[5];
-                    strLongitude = str[6];
-                    strEastInd = str[7];
-                    strUtcDate = str[10];
+                    strUtcTime = strFields[2];
+                    strGpsStatus = strFields[3];
+                    strLatitude = strFields[4];
+                    strNorthInd = strFields[5];
+                    strLongitude = strFields[6];
+                    strEastInd = strFields[7];
+                    strUtcDate = strFields[10];
                     boDataRead = stat = true;
                 }
             }
