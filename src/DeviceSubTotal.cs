@@ -92,15 +92,15 @@ namespace LasMk2Explorer
             {
                 // With no samples the previous average strings are kept; only the count becomes 0.
                 iAverageSamples = iTotalSamples;
-                strAverageUdemod = ((double)dfUdemodTotal / iTotalSamples).ToString();
+                strAverageUdemod = (dfUdemodTotal / iTotalSamples).ToString();
                 // Total / (6.06 x n) gives the mean signal in percent, e.g. 1212 over 2 samples
                 // gives 100.0.
                 strAverageSignal = Parse.FormatDouble("{0,1:F1}", (dfUdemodTotal / (ConstDef.RelSignal * iTotalSamples)));
 
-                strAverageUdVar = ((double)dfUdVarTotal / iTotalSamples).ToString();
-                strAverageCn2 = ((double)dfCn2Total / iTotalSamples).ToString();
-                strAverageCt2 = ((double)dfCt2Total / iTotalSamples).ToString();
-                strAverageHFree = ((double)dfHFreeTotal / iTotalSamples).ToString();
+                strAverageUdVar = (dfUdVarTotal / iTotalSamples).ToString();
+                strAverageCn2 = (dfCn2Total / iTotalSamples).ToString();
+                strAverageCt2 = (dfCt2Total / iTotalSamples).ToString();
+                strAverageHFree = (dfHFreeTotal / iTotalSamples).ToString();
 
                 if (dfCn2HighestMax > -999999)
                     strCn2HighestMax = dfCn2HighestMax.ToString();

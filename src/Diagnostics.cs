@@ -1012,8 +1012,7 @@ namespace LasMk2Explorer
         {
             // An unknown ID reports the pass state of TestStart, because the lookup falls back to
             // index 0.
-            bool boTestResult = (GetTestRecord(selectedTest).boTestPassed);
-            return boTestResult;
+            return GetTestRecord(selectedTest).boTestPassed;
         }
 
         static public TestRecord GetTestRecord(eTestID selectedTest)

@@ -21,7 +21,7 @@ namespace LasMk2Explorer {
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_CN2;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = MIN_CN2;
                     this.chart1.ChartAreas[0].AxisY2.Maximum = this.Y1MAX = MAX_HFREE;
-                    this.chart1.ChartAreas[0].AxisY2.Minimum = this.Y1MIN = (double)0;
+                    this.chart1.ChartAreas[0].AxisY2.Minimum = this.Y1MIN = 0;
                     // The Cn2 axis follows the log menu setting. The second axis always stays
                     // linear.
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = this.MnuShowLogarithmicMode.Checked;
@@ -35,7 +35,7 @@ namespace LasMk2Explorer {
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_TEMPERATURE;
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = MIN_TEMPERATURE;
                     this.chart1.ChartAreas[0].AxisY2.Maximum = this.Y1MAX = MAX_WINDSPEED;
-                    this.chart1.ChartAreas[0].AxisY2.Minimum = this.Y1MIN = (double)0;
+                    this.chart1.ChartAreas[0].AxisY2.Minimum = this.Y1MIN = 0;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
                     this.chart1.ChartAreas[0].AxisY2.IsLogarithmic = false;
                     break;
@@ -45,7 +45,7 @@ namespace LasMk2Explorer {
                     this.SelectChartTitles(this.iSelectedPlot, iDevice);
                     this.MnuShowLogarithmicMode.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_SIGNALLEVEL;
-                    this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = (double)0;
+                    this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = 0;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
                     this.chart1.ChartAreas[0].AxisY2.IsLogarithmic = false;
                     break;
@@ -92,7 +92,7 @@ namespace LasMk2Explorer {
                     this.SelectChartTitles(this.iSelectedPlot, -1);
                     this.MnuShowLogarithmicMode.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_HFREE;
-                    this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = (double)0;
+                    this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = 0;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
                     this.chart1.ChartAreas[0].AxisY2.IsLogarithmic = false;
                     break;
@@ -102,7 +102,7 @@ namespace LasMk2Explorer {
                     this.SelectChartTitles(this.iSelectedPlot, -1);
                     this.MnuShowLogarithmicMode.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = MAX_SIGNALLEVEL;
-                    this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = (double)0;
+                    this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = 0;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
                     this.chart1.ChartAreas[0].AxisY2.IsLogarithmic = false;
                     break;
@@ -113,8 +113,8 @@ namespace LasMk2Explorer {
                     this.MnuShowLogarithmicMode.Enabled = false;
                     // The all-device comparison uses a fixed linear range of -25 to 25, and the
                     // log menu is disabled for it.
-                    this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = (double)25;
-                    this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = (double)-25;
+                    this.chart1.ChartAreas[0].AxisY.Maximum = this.Y0MAX = 25;
+                    this.chart1.ChartAreas[0].AxisY.Minimum = this.Y0MIN = -25;
                     this.chart1.ChartAreas[0].AxisY.IsLogarithmic = false;
                     this.chart1.ChartAreas[0].AxisY2.IsLogarithmic = false;
                     break;
@@ -219,8 +219,8 @@ namespace LasMk2Explorer {
             // current axis limits, so moving the slider never compounds. For example, with
             // ALL_CN2_REF_VS_CN2_DEVICE (-25 to 25), value 1 gives -50 to 50 and value -3 gives
             // -2.5 to 2.5.
-            double fmax_multiplier = (double)1;
-            double fmin_multiplier = (double)1;
+            double fmax_multiplier = 1;
+            double fmin_multiplier = 1;
             switch (this.SelectVerticalScale.Value) {
                 // At the ends of the range, and at 7 to 9, the maximum and minimum use different
                 // multipliers, so the span is no longer symmetric about the defaults.
@@ -281,8 +281,8 @@ namespace LasMk2Explorer {
                     fmin_multiplier = 10;
                     break;
                 case 4:
-                    fmax_multiplier = (double)20;
-                    fmin_multiplier = (double)20;
+                    fmax_multiplier = 20;
+                    fmin_multiplier = 20;
                     break;
                 case 5:
                     fmax_multiplier = 50;
@@ -413,7 +413,7 @@ namespace LasMk2Explorer {
             }
         }
         private void PlotData(string[] strPlotData) {
-            double dPlotData = (double)0;
+            double dPlotData = 0;
             // iMaxPlotArea is 0 while plotting is stopped, so incoming rows are dropped then. A
             // value of 1 also blocks plotting, since the trim loop needs room for at least one
             // point.
@@ -450,7 +450,7 @@ namespace LasMk2Explorer {
                     } else if ((i >= 10) && (this.chart1.ChartAreas[0].AxisY2.IsLogarithmic == true)) {
                         this.chart1.Series[i].Points.AddY(DEFAULT_10LOG_VALUE);
                     } else {
-                        this.chart1.Series[i].Points.AddY((double)0);
+                        this.chart1.Series[i].Points.AddY(0);
                     }
                 }
             }

@@ -261,9 +261,8 @@ namespace LasMk2Explorer
                 sFlagText += "15 Update of the firmware failed\r\n";
             if ((uStatusbits & 0x8000) != 0)
                 sFlagText += "16 Unstable filter or interrupted beam\r\n";
-            // An empty char array trims only whitespace, so the final CR/LF is removed.
-            sFlagText = sFlagText.TrimEnd(new char[0]);
-            return sFlagText;
+            // With no characters given TrimEnd trims only whitespace, so the final CR/LF is removed.
+            return sFlagText.TrimEnd();
         }
         private void ClearRealTimeData(string strPortName, string strSerialNr)
         {      

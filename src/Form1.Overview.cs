@@ -126,7 +126,7 @@ namespace LasMk2Explorer
             {
                 // A week change is raised only on the day change into Sunday, so weekly files turn
                 // over at the start of Sunday.
-                if ((int)time.DayOfWeek == (int)DayOfWeek.Sunday)
+                if (time.DayOfWeek == DayOfWeek.Sunday)
                     boWeekChange = true;
             }
             if (boSecondChange)

@@ -665,8 +665,8 @@ namespace LasMk2Explorer
             // The limits are the span end plus or minus the range times fAllowedSensorError,
             // rounded to whole units. With a factor of 0.05 and the defaults, this gives 45 ± 4,
             // so 41 to 49.
-            float min = (float)Math.Round((double)(TempHi - ((TempHi - TempLo) * fAllowedSensorError)));
-            float max = (float)Math.Round((double)(TempHi + ((TempHi - TempLo) * fAllowedSensorError)));
+            float min = (float)Math.Round(TempHi - ((TempHi - TempLo) * fAllowedSensorError));
+            float max = (float)Math.Round(TempHi + ((TempHi - TempLo) * fAllowedSensorError));
 
             // The same minimum and maximum are passed for both limit pairs, so there is no
             // separate warning band.
@@ -699,8 +699,8 @@ namespace LasMk2Explorer
 
             // Math.Round rounds halves to even. With a factor of 0.05, 1050 ± 7.5 gives 1042.5 and
             // 1057.5, which round to 1042 and 1058.
-            float min = (float)Math.Round((double)(PresHi - ((PresHi - PresLo) * fAllowedSensorError)));
-            float max = (float)Math.Round((double)(PresHi + ((PresHi - PresLo) * fAllowedSensorError)));
+            float min = (float)Math.Round(PresHi - ((PresHi - PresLo) * fAllowedSensorError));
+            float max = (float)Math.Round(PresHi + ((PresHi - PresLo) * fAllowedSensorError));
 
             Diagnostics.SetTestLimits(Diagnostics.eTestID.AirPressureSpanBusy, min, max, min, max);
             Diagnostics.SelectedTest = Diagnostics.ShowSelectedTest(Diagnostics.eTestID.AirPressureSpanBusy);

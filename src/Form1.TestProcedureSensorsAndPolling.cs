@@ -23,7 +23,7 @@ namespace LasMk2Explorer
 		{
 
 			float windSpeedSpan = Parse.ParseFloat(LasMk2Explorer.Device.Items[iDeviceID].Sensor.strWindSpeedSpan, 60);
-			float windSpeedOffset = Parse.ParseFloat(LasMk2Explorer.Device.Items[iDeviceID].Sensor.strWindSpeedOffset, System.Convert.ToSingle(0));
+			float windSpeedOffset = Parse.ParseFloat(LasMk2Explorer.Device.Items[iDeviceID].Sensor.strWindSpeedOffset, 0);
 			// The pass band is centred on the span, and its half-width is the sensor's full range
 			// times fAllowedSensorError, rounded to whole units. With the values 60 and 0 given to
 			// ParseFloat, the band is 60 ± 60 × fAllowedSensorError.
@@ -119,7 +119,7 @@ namespace LasMk2Explorer
 		{
 
 			float windSpeedSpan = Parse.ParseFloat(LasMk2Explorer.Device.Items[iDeviceID].Sensor.strWindSpeedSpan, 60);
-			float windSpeedOffset = Parse.ParseFloat(LasMk2Explorer.Device.Items[iDeviceID].Sensor.strWindSpeedOffset, System.Convert.ToSingle(0));
+			float windSpeedOffset = Parse.ParseFloat(LasMk2Explorer.Device.Items[iDeviceID].Sensor.strWindSpeedOffset, 0);
 			// With the values 0 and 60 given to ParseFloat, the range is 60 and the centre is
 			// 3.75.
 			float fMiddle = windSpeedOffset + (windSpeedSpan - windSpeedOffset) * 1f / 16f;

@@ -280,16 +280,16 @@ namespace LasMk2Explorer
                     // Setting a Minimum above the current Maximum raises Maximum to match, and
                     // Value is clamped at each step, so both boxes may pass through values that
                     // the default values below then overwrite.
-                    MinValue.Minimum = (decimal)Sensor.SupportedAnalogSensors[iSelectedSensor].iMinValue;
-                    MinValue.Maximum = (decimal)Sensor.SupportedAnalogSensors[iSelectedSensor].iMaxValue;
+                    MinValue.Minimum = Sensor.SupportedAnalogSensors[iSelectedSensor].iMinValue;
+                    MinValue.Maximum = Sensor.SupportedAnalogSensors[iSelectedSensor].iMaxValue;
                     int d = Sensor.SupportedAnalogSensors[iSelectedSensor].iDecimalPosition;
                     // A negative position is clamped to 0 because DecimalPlaces and Math.Round
                     // both reject a negative digit count.
                     if (d < 0) d = 0;
                     MinValue.DecimalPlaces = d;
 
-                    MaxValue.Minimum = (decimal)Sensor.SupportedAnalogSensors[iSelectedSensor].iMinValue;
-                    MaxValue.Maximum = (decimal)Sensor.SupportedAnalogSensors[iSelectedSensor].iMaxValue;
+                    MaxValue.Minimum = Sensor.SupportedAnalogSensors[iSelectedSensor].iMinValue;
+                    MaxValue.Maximum = Sensor.SupportedAnalogSensors[iSelectedSensor].iMaxValue;
                     MaxValue.DecimalPlaces = d;
 
                     // Each Value must lie inside the limits set above or the setter throws, and
@@ -317,8 +317,7 @@ namespace LasMk2Explorer
             {
                 // One-sided comparisons need only MinValue, Not_Applicable needs neither, and
                 // every other value shows both.
-                Sensor.eRanges range = (Sensor.eRanges)iSelectedRange;
-                switch (range)
+                switch ((Sensor.eRanges)iSelectedRange)
                 {
                     case Sensor.eRanges.Less_Equal:
                     case Sensor.eRanges.Greater_Equal:

@@ -334,8 +334,7 @@ public class Form6 : Form
                     System.Threading.Thread.Yield();
                 }
             }
-            bool flag = GetResponse(out str_response);
-            if (flag)
+            if (GetResponse(out str_response))
             {
                 // The script moves on only here, after an acknowledgement, or after a final
                 // timeout below.
@@ -375,10 +374,9 @@ public class Form6 : Form
             }
             return;
         }
-        DeviceRecord deviceRecord = Device.Items[iDeviceID];
         // Counts down one per tick after the queue empties: 100 ticks (20 s) in debug mode,
         // otherwise 1 tick.
-        if (--deviceRecord.iSuspendTimeout <= 0)
+        if (--Device.Items[iDeviceID].iSuspendTimeout <= 0)
         {
             timer1.Enabled = false;
             boPollDevice = false;

@@ -72,11 +72,8 @@ namespace LasMk2Explorer {
         /// removes it.
         /// </summary>
         public String ReadFirst() {
-            String strMessage= "";
-
             if (iReadPtr != iWritePtr) {
-                strMessage = strMessages[iReadPtr];
-                return strMessage;
+                return strMessages[iReadPtr];
             }
 
             return null;

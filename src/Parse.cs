@@ -82,8 +82,7 @@ namespace LasMk2Explorer {
         // formats a double with region sensitive decimal seperators into seperators '.' used as standard.
         // this is useful for formatting numbers on log outputs etc...
         public static string FormatDouble(double df) {
-            string strLogValue = df.ToString();
-            return strLogValue.Replace(strDecimalSeparator[0], '.');
+            return df.ToString().Replace(strDecimalSeparator[0], '.');
         }
 
         // splits the command reply received from the station
