@@ -39,7 +39,7 @@ namespace LasMk2Explorer
                 case ePlotID.ALL_HFREE:
                 case ePlotID.ALL_SIGNAL_LEVEL:
                 case ePlotID.ALL_CN2_REF_VS_CN2_DEVICE:
-                    strRow = new string[10];
+                    strRow = new string[ConstDef.MAX_DEVICES];
                     for (int i = 0; i < strRow.Length; i++)
                     {
                         if (!Device.Items[i].IsCreated)

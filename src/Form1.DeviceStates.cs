@@ -452,11 +452,11 @@ namespace LasMk2Explorer
                     // Post-increment, so the test sees the old value. ERROR is only reached when
                     // auto baud is off. With auto baud on, the counter keeps growing and the later
                     // branch keeps cycling baud rates.
-                    if (DeviceRec.iTimeout++ > 100 && DeviceRec.boAutoBaud == false)
+                    if (DeviceRec.iTimeout++ > ConstDef.LONG_TIMEOUT && DeviceRec.boAutoBaud == false)
                     {
                         DeviceRec.DeviceState = eDeviceStates.ERROR;
                     }
-                    else if (DeviceRec.iTimeout > 50) // try auto baud
+                    else if (DeviceRec.iTimeout > ConstDef.SHORT_TIMEOUT) // try auto baud
                     {
                         // Auto baud switches to another rate every 20 silent polls after 50. Each
                         // switch is shown on the selected device's panel and in the device list.
@@ -534,7 +534,7 @@ namespace LasMk2Explorer
             {
                 // Post-increment. 100 silent polls, which the existing note equates with 10
                 // seconds, puts the device into ERROR.
-                if (DeviceRec.iTimeout++ > 100) // > 10 seconds
+                if (DeviceRec.iTimeout++ > ConstDef.LONG_TIMEOUT) // > 10 seconds
                 {
                     DeviceRec.DeviceState = eDeviceStates.ERROR;
                 }
@@ -720,7 +720,7 @@ namespace LasMk2Explorer
                 // Counted in polls: the existing note equates 1200 polls with 120 seconds, the
                 // same ratio as 100 with 10 seconds elsewhere. Past that the device is treated as
                 // offline and left to the error-state reconnect logic.
-                if (DeviceRec.iTimeout++ > 1200) // 120 seconds 
+                if (DeviceRec.iTimeout++ > ConstDef.RECONNECT_TIMEOUT) // 120 seconds 
                 {
                     DeviceRec.DeviceState = eDeviceStates.ERROR;
                     // we cannot be sure if the device will ever come back online after a restart..
@@ -792,14 +792,14 @@ namespace LasMk2Explorer
                     DeviceRec.boSetNewDate = false;
                     DeviceRec.strDebugData += ".Info='Date and time set to.. " + DeviceRec.NewDateTime.strNewDate + " " + DeviceRec.NewDateTime.strNewTime + "'\r\n";
                 }
-                else if (DeviceRec.iTimeout++ <= 100) // <= 10 seconds
+                else if (DeviceRec.iTimeout++ <= ConstDef.LONG_TIMEOUT) // <= 10 seconds
                 {
                     DeviceRec.boPollDevice = false; // try again
                 }
             }
             else // nothing received..increment timeout 
             {
-                if (DeviceRec.iTimeout++ > 100) // > 10 seconds
+                if (DeviceRec.iTimeout++ > ConstDef.LONG_TIMEOUT) // > 10 seconds
                 {
                     DeviceRec.DeviceState = eDeviceStates.ERROR;
                 }
@@ -826,7 +826,7 @@ namespace LasMk2Explorer
             {
                 UpdateDeviceRecord(id, (id + 1).ToString("00"), DeviceRec.PortName + sFlag, DeviceRec.Version.strSerialNr, "device is offline","","","","");
             }
-            else if (DeviceRec.iTimeout++ > 1200)
+            else if (DeviceRec.iTimeout++ > ConstDef.RECONNECT_TIMEOUT)
             {
                 UpdateDeviceRecord(id, (id + 1).ToString("00"), DeviceRec.PortName + sFlag, DeviceRec.Version.strSerialNr, "reconnecting device", "", "", "", "");
                 DeviceRec.DeviceState = eDeviceStates.REOPEN;

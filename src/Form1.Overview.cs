@@ -427,7 +427,7 @@ namespace LasMk2Explorer
         /// </summary>
         private void AssignAllDeviceRecords()
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < ConstDef.MAX_DEVICES; i++)
             {
                 DeviceNumberText[i] = DeviceNumber10;
                 ComportText[i] = Comport10;
@@ -466,7 +466,7 @@ namespace LasMk2Explorer
             string strHFree
             )
         {
-            if (recno >= 0 && recno < 10)
+            if (recno >= 0 && recno < ConstDef.MAX_DEVICES)
             {
                 DeviceNumberText[recno].Text = strDeviceNr;
                 ComportText[recno].Text = strComportID;
@@ -482,7 +482,7 @@ namespace LasMk2Explorer
 
         private void ClearDeviceOverview()
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < ConstDef.MAX_DEVICES; i++)
                 UpdateDeviceRecord(i, "", "", "", "", "","","","");
         }
 
@@ -811,18 +811,17 @@ namespace LasMk2Explorer
                                 case 6: Device.Items[i].strDeviceName = "PARTNER LAB"; break;
                                 default: Device.Items[i].strDeviceName = "CUST# " + (i - 1).ToString(); break;
                             }
-                            // The literal 020 is plain decimal 20, since C# has no octal literals,
-                            // so slot 0 opens COM20 and slot 6 opens COM26. A failed open only
+                            // Slot 0 opens COM20 and slot 6 opens COM26. A failed open only
                             // adds its message to the status text, and the loop goes on with the
                             // next slot.
-                            if (!Device.Items[i].Open("COM" + ((int)(i + 020)).ToString(), 19200, 8, StopBits.One, Parity.None, 250, 250))
+                            if (!Device.Items[i].Open("COM" + (i + ConstDef.FIRST_COMPORT_DEVICE).ToString(), ConstDef.DEFAULT_BAUDRATE_DEVICE, 8, StopBits.One, Parity.None, 250, 250))
                                 StatusText.AppendText(Device.Items[i].ErrorMessage);
                         }
                         CmdRemoveAllDevices.Visible = true;
                         Display.Items[0].CreatePort();
                         // The display port is fixed at COM27, one above the last instrument, at
                         // 9600 baud.
-                        if (!Display.Items[0].Open("COM" + (027).ToString(), 9600, 8, StopBits.One, Parity.None, 250, 250))
+                        if (!Display.Items[0].Open("COM" + ConstDef.DEFAULT_COMPORT_DISPLAY.ToString(), ConstDef.DEFAULT_BAUDRATE_DISPLAY, 8, StopBits.One, Parity.None, 250, 250))
                             StatusText.AppendText(Display.Items[0].ErrorMessage);
                         // The display number and its label are visible only while the display port
                         // is open.

@@ -251,7 +251,7 @@ namespace LasMk2Explorer
             iMaxPlotArea = 0; // remove all area's
             ClearPlotData();
 
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < ConstDef.MAX_DEVICES; i++)
             {
                 chart1.Series[i].LegendText             = "";
 

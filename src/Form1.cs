@@ -59,14 +59,14 @@ namespace LasMk2Explorer
     /// <summary>
     /// One label per device row; each array holds ten entries, indexed by device number minus one.
     /// </summary>
-    Label[] DeviceNumberText = new Label[10];
-    Label[] ComportText = new Label[10];
-    Label[] SerialNrText = new Label[10];
-    Label[] DeviceStatusText = new Label[10];
-    Label[] SignalLevelText = new Label[10];
-    Label[] UdemodText = new Label[10];
-    Label[] Cn2_Text = new Label[10];
-    Label[] HFree_Text = new Label[10];
+    Label[] DeviceNumberText = new Label[ConstDef.MAX_DEVICES];
+    Label[] ComportText = new Label[ConstDef.MAX_DEVICES];
+    Label[] SerialNrText = new Label[ConstDef.MAX_DEVICES];
+    Label[] DeviceStatusText = new Label[ConstDef.MAX_DEVICES];
+    Label[] SignalLevelText = new Label[ConstDef.MAX_DEVICES];
+    Label[] UdemodText = new Label[ConstDef.MAX_DEVICES];
+    Label[] Cn2_Text = new Label[ConstDef.MAX_DEVICES];
+    Label[] HFree_Text = new Label[ConstDef.MAX_DEVICES];
 
     string strLogData = "";
     /// <summary>
@@ -566,11 +566,11 @@ namespace LasMk2Explorer
 
         // Ten device records, matching the ten rows of label arrays on the overview. Only the
         // first record gets a port here; the others are left without one at this point.
-        if (Device.CreateItems(10)) { Device.Items[0].CreatePort(); }
+        if (Device.CreateItems(ConstDef.MAX_DEVICES)) { Device.Items[0].CreatePort(); }
         if (Display.CreateItems(1)) { Display.Items[0].CreatePort(); }
         // Twelve sensor records. The analog and digital assignments only run when the records were
         // created.
-        if (Sensor.CreateItems(12)) { Sensor.AssignAnalogSensors(); Sensor.AssignDigitalSensors(); }
+        if (Sensor.CreateItems(ConstDef.MAX_SENSORS)) { Sensor.AssignAnalogSensors(); Sensor.AssignDigitalSensors(); }
 
         // Device records are assigned before the selected device is shown and before the timer
         // starts, so the first tick finds them in place.

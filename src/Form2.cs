@@ -153,7 +153,7 @@ namespace LasMk2Explorer
                 }
                 if (d.IsCreated && !d.IsOpen) {
                     // Used only when auto baud is chosen.
-                    int okBaud = 19200;
+                    int okBaud = ConstDef.DEFAULT_BAUDRATE_DEVICE;
                     int okBits = 8;
                     // Default enum value, which is Parity.None.
                     Parity okParity = new Parity();

@@ -155,7 +155,7 @@ namespace LasMk2Explorer
                 if (Display.Items[0].IsCreated) {
                     // Port name, baud rate, data bits, stop bits, parity,
                     //  receive timeout, send timeout
-                    if (Display.Items[0].Open(SelectComport.Text, 9600, 8, StopBits.One, Parity.None, 250, 250)) {
+                    if (Display.Items[0].Open(SelectComport.Text, ConstDef.DEFAULT_BAUDRATE_DISPLAY, 8, StopBits.One, Parity.None, 250, 250)) {
                         strDefaultPort = Display.Items[0].PortName;
                         ConfirmationText.Text = "Serial port " + Display.Items[0].PortName + " created, press " + CmdConfirm.Text.ToUpper() + " to continue";
                         // Remembered only when the port opens.

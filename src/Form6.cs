@@ -88,7 +88,7 @@ public class Form6 : Form
                 str_response = "";
                 Device.Items[iDeviceID].iSuspendTimeout = iSuspendTime;
                 RxQueue.Clear();
-                timer1.Interval = 200;
+                timer1.Interval = TIMER_INTERVAL;
                 boEnableTimer = true;
             }
             else if (!Device.Items[iDeviceID].IsOpen)
@@ -299,7 +299,7 @@ public class Form6 : Form
                             // blank write goes out, and the following .OK is accepted only after
                             // .VERSION arrives.
                             string[] strFields = Parse.ParseReply(str_request);
-                            Device.Items[iDeviceID].Open(Device.Items[iDeviceID].PortName, Parse.ParseInt(strFields[1], 19200), Parse.ParseInt(strFields[2], 8), StopBits.One, ConstDef.ConvertParity(strFields[3]), 250, 250);
+                            Device.Items[iDeviceID].Open(Device.Items[iDeviceID].PortName, Parse.ParseInt(strFields[1], ConstDef.DEFAULT_BAUDRATE_DEVICE), Parse.ParseInt(strFields[2], 8), StopBits.One, ConstDef.ConvertParity(strFields[3]), 250, 250);
                             str_request = "";
                             boWaitVersion = true;
                             iDelay += 50;

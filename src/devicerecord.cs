@@ -955,7 +955,7 @@ namespace LasMk2Explorer
                             {
                                 str += (Version.strSerialNr.Length > 0 ? Version.strSerialNr : "N/A") + ";" +
                                        Status.strStatusFlags + ";" +
-                                       Parse.FormatDouble("{0,1:F1}", Parse.ParseFloat(Status.strUdemod) / 6.06f) + ";" +
+                                       Parse.FormatDouble("{0,1:F1}", Parse.ParseFloat(Status.strUdemod) / ConstDef.RelSignal) + ";" +
                                        Status.strCn2 + ";";
                             }
                         }
